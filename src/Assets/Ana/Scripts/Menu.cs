@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public static class Menu
+{
+
+    public static void Baslat()
+    {
+
+    }
+}

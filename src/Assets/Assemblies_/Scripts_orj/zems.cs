@@ -1,0 +1,4 @@
+using UnityEngine;
+public class zems : MonoBehaviour {
+	public Texture[] tx;
+}

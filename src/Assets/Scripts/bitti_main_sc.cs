@@ -1,0 +1,20 @@
+using UnityEngine;
+
+public class bitti_main_sc : MonoBehaviour
+{
+	void Start()
+	{
+	}
+	void Update()
+	{
+	}
+	void OnClick()
+	{
+	Ana.m = 0;
+	Ana.m4a = Ana.m7a = Ana.m5b = Ana.m5a = 0;
+	Ana.re_b = true;
+	Time.timeScale = 1f;
+	Ana.play_cam.enabled = false;
+	Ana.gecis_timer_c = 30f;
+	}
+}

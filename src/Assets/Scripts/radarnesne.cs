@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class radarnesne
+{
+    public int tur; public float mes; public Vector3 pos;
+}

@@ -1,0 +1,36 @@
+using UnityEngine;
+
+public class selectdragon_sprite1_sc : MonoBehaviour {
+
+	UISprite q1;
+
+	// Use this for initialization
+	void Start () {
+	
+		q1 = GetComponent<UISprite>();
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+		if ( Ana.select_i == 0 ) {
+			q1.color = new Color ( 1f,1f,1f,1f );
+		} else {
+			q1.color = new Color ( 0.5f,0.5f,0.5f,1f );
+		}
+		
+	}
+	
+	void OnClick () {
+		
+		if ( Ana.m9_b ) {
+			return ;
+		}
+		
+		Ana.select_i = 0;
+		
+		Ana.SaveSet();
+		
+	}
+}

@@ -1,0 +1,56 @@
+using UnityEngine;
+
+public class selectdragon_sprite4_sc : MonoBehaviour {
+
+	UISprite q1;
+	GameObject q2;
+	int temp_i;
+	
+	// Use this for initialization
+	void Start () {
+	
+		q1 = GetComponent<UISprite>();
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+		if ( Ana.select_i == 3 ) {
+			q1.color = new Color ( 1f,1f,1f,1f );
+		} else {
+			q1.color = new Color ( 0.5f,0.5f,0.5f,1f );
+		}
+		
+		q2 = GameObject.Find("Sprite_lock4");
+		
+		if ( (Ana.select_m&8) > (0) ) {
+			NGUITools.SetActive(q2 , false );
+		} else {
+			NGUITools.SetActive(q2 , true  );
+		}
+		
+		
+	}
+	
+	void OnClick () {
+		
+		if ( Ana.m9_b ) {
+			return ;
+		}
+		
+		if ( (Ana.select_m&8) > 0 ) {
+			Ana.select_i = 3;
+			return ;
+		} else {
+			if ( Ana.select_gold < 500 ) {
+				NGUITools.SetActive(Ana.sprite_select_msg5.gameObject , true );
+				Ana.m9_b = true;
+			} else {
+				NGUITools.SetActive(Ana.sprite_select_msg6.gameObject , true );
+				Ana.m9_b = true;
+			}
+		}
+		
+	}
+}

@@ -1,0 +1,18 @@
+using UnityEngine;
+
+public class ctrl_run_sc : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	}
+	
+	void OnPress(bool isDown)//ok at
+ 	{
+		if (isDown) Ana.ctrl_walk_b = true;
+ 		else Ana.ctrl_walk_b = false;
+	}
+}

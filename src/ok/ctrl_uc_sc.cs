@@ -1,0 +1,20 @@
+using UnityEngine;
+
+public class ctrl_uc_sc : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+		
+	}
+	
+	// Update is called once per frame
+	void Update () {
+
+	}
+	
+	void OnPress(bool isDown)//ok at
+ 	{
+		if (isDown) Ana.ctrl_attack_b = true;
+ 		else Ana.ctrl_attack_b = false;
+	}
+}
