@@ -1,0 +1,258 @@
+// Unity's part: the scene that the game's scripts find by name, with the components they take from it and the
+// inspector's wiring (slider and popup handlers, textures). Missing art is a blank placeholder.
+using System;
+using UnityEngine;
+
+static class Scene
+{
+	static readonly Texture[] blanks = Blanks(30);
+
+	public static void Build()
+	{
+		Obj("Genel", null, typeof(Genel), typeof(MenuMono));
+
+		Obj("MainCamera", null, typeof(Camera), typeof(takip_aaaa));
+		Obj("aaa", null, typeof(zems)).GetComponent<zems>().tx = Blanks(4);
+		GameObject tiger = Obj("aaaa", null, typeof(Rigidbody), typeof(BoxCollider), typeof(aaaa));
+		tiger.GetComponent<aaaa>().texs = blanks;
+		Obj("aaaaBas", tiger, typeof(BoxCollider)).GetComponent<Collider>().isTrigger = true;
+		Obj("yilannokta", tiger);
+		Obj("deathExplosion", null, typeof(ParticleSystem));
+		Obj("HitEffect1Flashx", null, typeof(ParticleSystem));
+		Obj("GIANT_VIPER1", null);
+		Obj("avparent", null);
+		Obj("Terrain1", null, typeof(Terrain), typeof(BoxCollider), typeof(col_sc));
+		Obj("Terrain2", null, typeof(Terrain), typeof(BoxCollider), typeof(col7_sc));
+		Obj("sudalga", null, typeof(sudalga));
+		Obj("akarsu_ses_sc", null, typeof(akarsu_ses_sc), typeof(AudioSource));
+		Sounds("au_kaynak", 7);
+		Sounds("au_kaynak2", 5);
+		Obj("go_admob", null);
+
+		GameObject ui = Obj("UI Root", null);
+		ui.transform.localScale = new Vector3(0.002777778f, 0.002777778f, 0.002777778f);
+		Obj("CameraMenu", ui, typeof(Camera), typeof(UICamera));
+		BuildMenu(ui);
+		BuildCard(ui);
+		BuildSettings(ui);
+		BuildCredits(ui);
+		BuildShop(ui);
+		BuildPlay(ui);
+		BuildPause(ui);
+		BuildEnd(ui);
+		BuildPrey();
+	}
+
+	static void BuildMenu(GameObject ui)
+	{
+		Panel("Panel_bg", ui);
+		GameObject levels = Panel("Panel_levels", ui);
+		GameObject scroll = Obj("levels_scrollwiev_sc", levels, typeof(UIPanel), typeof(UIScrollView), typeof(scrollView_sc), typeof(levels_scrollwiev_sc));
+		// Level k's button sits 170 units right of level 1's; levels 21-40 run back in the row below (as levels_scrollwiev_sc reads taps).
+		for (int i = 0; i < 40; i++)
+		{
+			GameObject button = Stars("v" + (i + 1).ToString("000"), scroll, true);
+			int column = i < 20 ? i : 39 - i;
+			button.transform.localPosition = new Vector3(column * 170f, i < 20 ? 0f : -232.56f, 0f);
+			if (i == 0) button.AddComponent<level1_sc>();
+		}
+		Obj("credits_sc", levels, typeof(credits_sc));
+		Obj("settings_buton_sc", levels, typeof(settings_buton_sc));
+		Obj("select_sc", levels, typeof(select_sc));
+		Obj("rate_btn_sc", levels, typeof(rate_btn_sc));
+		Obj("face_btn_sc", levels, typeof(face_btn_sc));
+		Obj("dhrek_sc", levels, typeof(dhrek_sc));
+	}
+
+	static void BuildCard(GameObject ui)
+	{
+		GameObject card = Panel("Panel_play", ui);
+		Labels(card, "GLabel_play_level", "GLabel_play_high", "GLabel_play_mission", "GLabel_play_missioncap");
+		Stars("go_play_stars", card, false);
+		Popup("play_tempo_sc", card, typeof(play_tempo_sc));
+		Obj("GLabel_play_play", Obj("bitti_replay_sc", card, typeof(bitti_replay_sc)), typeof(UILabel));
+	}
+
+	static void BuildSettings(GameObject ui)
+	{
+		GameObject settings = Panel("Panel_settings", ui);
+		Labels(settings, "GL_settings_cap", "GL_settings_music", "GL_settings_sound", "GL_settings_graphic", "GL_settings_sensor",
+			"GL_settings_low1", "GL_settings_low2", "GL_settings_high1", "GL_settings_high2", "GL_settings_language");
+		Slider("Slider_music_sets", settings, typeof(pause_music_sc));
+		Slider("Slider_sound_sets", settings, typeof(sets_sound_slider_sc));
+		Slider("Slider_sensor_sets", settings, typeof(sensor_sets_sc));
+		Slider("Slider_grafik_sets", settings, typeof(grafik_sets_sc));
+		Obj("Sprite_dil", settings, typeof(UISprite), typeof(language_buton_sc));
+		for (int i = 0; i < 3; i++) Obj("Texture_language_" + i, settings, typeof(UITexture));
+		Obj("settings_ex", settings, typeof(settings_ex));
+	}
+
+	static void BuildCredits(GameObject ui)
+	{
+		GameObject credits = Panel("Panel_credits", ui);
+		Labels(credits, "GL_credits_cap", "GL_credits_thankyou", "GL_credits_yapan", "GL_credits_kod", "GL_credits_asset", "GL_credits_thank");
+		Obj("credits_ex", credits, typeof(credits_ex));
+	}
+
+	static void BuildShop(GameObject ui)
+	{
+		GameObject shop = Panel("Panel_select", ui);
+		Labels(shop, "Label_dragonshop", "Label_youhave");
+		Obj("youhavegold_sc", shop, typeof(UILabel), typeof(youhavegold_sc));
+		Obj("selectdragon_sprite1_sc", shop, typeof(UISprite), typeof(selectdragon_sprite1_sc));
+		Obj("selectdragon_sprite2_sc", shop, typeof(UISprite), typeof(selectdragon_sprite2_sc));
+		Obj("selectdragon_sprite3_sc", shop, typeof(UISprite), typeof(selectdragon_sprite3_sc));
+		Obj("selectdragon_sprite4_sc", shop, typeof(UISprite), typeof(selectdragon_sprite4_sc));
+		for (int i = 2; i <= 4; i++) Obj("Sprite_lock" + i, shop, typeof(UISprite));
+		Obj("wingold_sc", shop, typeof(wingold_sc));
+		Type[] close = { typeof(select_msg1_sc), typeof(select_msg2_sc), typeof(select_msg3_sc), typeof(select_msg4_sc), typeof(select_msg5_sc), typeof(select_msg6_sc) };
+		Type[] yes = { null, typeof(select_msg2_yes_sc), null, typeof(select_msg4_yes), null, typeof(select_msg6_yes) };
+		string[] text = { "Label_gne1", "Label_50gm", "Label_gne2", "Label_200gm", "Label_gne3", "Label_500gm" };
+		for (int i = 0; i < 6; i++)
+		{
+			GameObject msg = Obj("Sprite_select_msg" + (i + 1), shop, typeof(UISprite));
+			Labels(msg, text[i]);
+			Obj(close[i].Name, msg, close[i]);
+			if (yes[i] != null) Obj(yes[i].Name, msg, yes[i]);
+		}
+	}
+
+	static void BuildPlay(GameObject ui)
+	{
+		GameObject oyna = Panel("Panel_oyna", ui, typeof(UITweener));
+		Labels(oyna, "GLabel_oyna_mission");
+		GameObject ctrl = Panel("Panel_ctrl", ui);
+		Labels(ctrl, "Label_gorev", "GLabel_puanbas");
+		Obj("ctrl_puan_sc", ctrl, typeof(UILabel), typeof(ctrl_puan_sc));
+		Obj("ctrl_time_sc", ctrl, typeof(UILabel), typeof(ctrl_time_sc));
+		Obj("ctrl_zehirlabel_sc", ctrl, typeof(UILabel), typeof(ctrl_zehirlabel_sc));
+		Obj("ctrl_uclabel", ctrl, typeof(UILabel), typeof(ctrl_uclabel));
+		Obj("fps_label_sc", ctrl, typeof(UILabel), typeof(fps_label_sc));
+		Obj("ctrl_enerji_sc", ctrl, typeof(UISlider), typeof(ctrl_enerji_sc));
+		foreach (Type button in new[] { typeof(ctrl_run_sc), typeof(ctrl_zoom_sc), typeof(ctrl_uc_sc), typeof(ctrl_zehir_sc), typeof(fpszoom_sc),
+			typeof(ctrl_pause_sc), typeof(tex3_sc), typeof(tikla1_sc) })
+			Obj(button.Name, ctrl, button);
+		Bar("sprite_en_aaaa", ctrl);
+		for (int i = 1; i <= 20; i++)
+		{
+			string n = i.ToString("00");
+			Bar("sprite_en_" + n, ctrl);
+			Bar("cesaret_" + n, ctrl);
+			Bar("kizginlik_" + n, ctrl);
+		}
+		GameObject radar = Obj("aaaardr", ctrl, typeof(radar_aaaa_sc));
+		Type[] blips = { typeof(rn0_sc), typeof(rn1_sc), typeof(rn2_sc), typeof(rn3_sc), typeof(rn4_sc), typeof(rn5_sc), typeof(rn6_sc), typeof(rn7_sc), typeof(rn8_sc), typeof(rn9_sc) };
+		foreach (Type blip in blips) Obj(blip.Name, radar, typeof(UITexture), blip);
+		GameObject howto = Obj("Sprite_howtoplay", ctrl, typeof(UISprite));
+		Labels(howto, "hpLabel1", "hpLabel2", "hpLabel3", "hpLabel4", "hpLabel5", "hpLabel6", "hpLabelrun", "hpLabelvenom", "hpLabelfly", "hpLabelzoom");
+		Obj("howto_x", howto, typeof(howto_x));
+		GameObject pops = Panel("Panel_puananim", ui);
+		Obj("puan1", pops, typeof(UILabel), typeof(puan1_label_sc), typeof(UITweener), typeof(UITweener));
+		Obj("puan2", pops, typeof(UILabel), typeof(puan2_label_sc), typeof(UITweener), typeof(UITweener));
+		Obj("puan3", pops, typeof(UILabel), typeof(puan3_label_sc), typeof(UITweener), typeof(UITweener));
+		Labels(Panel("Panel_loading", ui), "GLabel_loading");
+	}
+
+	static void BuildPause(GameObject ui)
+	{
+		GameObject pause = Panel("Panel_pause", ui);
+		Labels(pause, "GLabel_pause_level", "GLabel_pause_high", "GLabel_pause_mission", "GLabel_pause_missionbas");
+		Stars("go_pause_stars", pause, false);
+		Slider("Slider_music2_sets", pause, typeof(pause_music_sc));
+		Slider("Slider_sound2_sets", pause, typeof(pause_sound_sc));
+		Popup("pause_cam_sc", pause, typeof(pause_cam_sc));
+		Obj("GLabel_pause_resume", Obj("ctrl_resume_sc", pause, typeof(ctrl_resume_sc)), typeof(UILabel));
+		Obj("GLabel_pause_main", Obj("pause_main_sc", pause, typeof(pause_main_sc)), typeof(UILabel));
+		Obj("GLabel_pause_replay", Obj("bitti_replay_sc", pause, typeof(bitti_replay_sc)), typeof(UILabel));
+	}
+
+	static void BuildEnd(GameObject ui)
+	{
+		GameObject over = Panel("Panel_oyunbitti", ui);
+		Labels(over, "GLabel_gameover_level", "GLabel_gameover", "GLabel_misfailed");
+		Obj("GLabel_gover_replay", Obj("bitti_replay_sc", over, typeof(bitti_replay_sc)), typeof(UILabel));
+		Obj("GLabel_gover_main", Obj("bitti_main_sc", over, typeof(bitti_main_sc)), typeof(UILabel));
+		Obj("enbitti_label_sc", Obj("Sprite_enbitti", over, typeof(UISprite), typeof(enbitti_sprite_sc)), typeof(UILabel), typeof(enbitti_label_sc));
+		Panel("Panel_msg", ui);
+		GameObject won = Panel("Panel_aferin", ui);
+		Labels(won, "GLabel_aferin_level", "GLabel_aferin_highbas", "GLabel_aferin_high", "GLabel_aferin_newscorebas");
+		Obj("GLabel_aferin_missionok", won, typeof(UILabel), typeof(UITweener));
+		Obj("GLabel_aferin_newscore", won, typeof(UILabel), typeof(UITweener));
+		Obj("GLabel_aferin_main", Obj("bitti_main_sc", won, typeof(bitti_main_sc)), typeof(UILabel));
+		Obj("GLabel_aferin_replay", Obj("bitti_replay_sc", won, typeof(bitti_replay_sc)), typeof(UILabel));
+		Obj("GLabel_aferin_next", Obj("bitti_next_sc", won), typeof(UILabel));
+	}
+
+	// The prey templates av01..av16 (Genel clones each nine times), in the order of the mission words and the level data's tur.
+	static void BuildPrey()
+	{
+		Type[] prey = { typeof(sparrow_sc), typeof(baykus_sc), typeof(eagle_sc), typeof(crow2_sc), typeof(duck_sc), typeof(pigeon2_sc),
+			typeof(gazelle_sc), typeof(zebra_sc), typeof(giraffe_sc), typeof(buffalo_sc), typeof(rhino_sc), typeof(elephant_sc),
+			typeof(goril_sc), typeof(hyena_sc), typeof(cheetah_sc), typeof(spider2_sc) };
+		Texture[] colours = Blanks(4);
+		GameObject parent = GameObject.Find("avparent");
+		for (int i = 0; i < prey.Length; i++)
+		{
+			GameObject av = Obj("av" + (i + 1).ToString("00"), parent, typeof(Rigidbody), typeof(BoxCollider), typeof(Renderer), typeof(Animation),
+				typeof(AudioSource), typeof(AudioSource), typeof(AudioSource), prey[i]);
+			av.GetComponent(prey[i]).GetType().GetField("tx").SetValue(av.GetComponent(prey[i]), colours);
+			Obj("alev", av, typeof(ParticleSystem));
+			Obj("patla", av, typeof(ParticleSystem));
+		}
+	}
+
+	static GameObject Obj(string name, GameObject parent, params Type[] components)
+	{
+		var go = new GameObject(name);
+		if (parent != null) go.transform.parent = parent.transform;
+		foreach (Type t in components) go.AddComponent(t);
+		return go;
+	}
+
+	static GameObject Panel(string name, GameObject parent, params Type[] components)
+	{
+		GameObject panel = Obj(name, parent, components);
+		panel.AddComponent<UIPanel>();
+		return panel;
+	}
+
+	static void Labels(GameObject parent, params string[] names)
+	{
+		foreach (string name in names) Obj(name, parent, typeof(UILabel));
+	}
+
+	static GameObject Stars(string name, GameObject parent, bool locked)
+	{
+		GameObject go = Obj(name, parent);
+		foreach (string s in new[] { "starz", "star1", "star2", "star3" }) Obj(s, go, typeof(UISprite));
+		if (locked) Obj("kilit", go, typeof(UISprite));
+		return go;
+	}
+
+	static void Bar(string name, GameObject parent) { Obj(name, parent, typeof(UISprite), typeof(UISlider)); }
+
+	static void Slider(string name, GameObject parent, Type script)
+	{
+		GameObject go = Obj(name, parent, typeof(UISlider), script);
+		go.GetComponent<UISlider>().onChange.Add(new EventDelegate((MonoBehaviour)go.GetComponent(script), "Degisti"));
+	}
+
+	static void Popup(string name, GameObject parent, Type script)
+	{
+		GameObject go = Obj(name, parent, typeof(UIPopupList), script);
+		go.GetComponent<UIPopupList>().onChange.Add(new EventDelegate((MonoBehaviour)go.GetComponent(script), "XChange"));
+	}
+
+	static void Sounds(string name, int count)
+	{
+		GameObject go = Obj(name, null);
+		for (int i = 0; i < count; i++) go.AddComponent<AudioSource>();
+	}
+
+	static Texture[] Blanks(int count)
+	{
+		var textures = new Texture[count];
+		for (int i = 0; i < count; i++) textures[i] = new Texture { name = "blank" + i };
+		return textures;
+	}
+}
