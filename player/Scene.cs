@@ -62,6 +62,8 @@ static class Scene
 		Obj("rate_btn_sc", levels, typeof(rate_btn_sc));
 		Obj("face_btn_sc", levels, typeof(face_btn_sc));
 		Obj("dhrek_sc", levels, typeof(dhrek_sc));
+		MyGames(levels, typeof(rek1_l_sc), typeof(rek1_t_sc), typeof(rek1_tik_sc), typeof(rek2_l_sc), typeof(rek2_t_sc), typeof(rek2_tik_sc),
+			typeof(rek3_l_sc), typeof(rek3_t_sc), typeof(rek3_tik_sc));
 	}
 
 	static void BuildCard(GameObject ui)
@@ -173,6 +175,7 @@ static class Scene
 		Obj("GLabel_gover_replay", Obj("bitti_replay_sc", over, typeof(bitti_replay_sc)), typeof(UILabel));
 		Obj("GLabel_gover_main", Obj("bitti_main_sc", over, typeof(bitti_main_sc)), typeof(UILabel));
 		Obj("enbitti_label_sc", Obj("Sprite_enbitti", over, typeof(UISprite), typeof(enbitti_sprite_sc)), typeof(UILabel), typeof(enbitti_label_sc));
+		MyGames4567(over);
 		Panel("Panel_msg", ui);
 		GameObject won = Panel("Panel_aferin", ui);
 		Labels(won, "GLabel_aferin_level", "GLabel_aferin_highbas", "GLabel_aferin_high", "GLabel_aferin_newscorebas");
@@ -181,6 +184,24 @@ static class Scene
 		Obj("GLabel_aferin_main", Obj("bitti_main_sc", won, typeof(bitti_main_sc)), typeof(UILabel));
 		Obj("GLabel_aferin_replay", Obj("bitti_replay_sc", won, typeof(bitti_replay_sc)), typeof(UILabel));
 		Obj("GLabel_aferin_next", Obj("bitti_next_sc", won), typeof(UILabel));
+		MyGames4567(won);
+	}
+
+	// The "my games" panels: a label, a texture and a tap area each.
+	static void MyGames(GameObject parent, params Type[] scripts)
+	{
+		for (int i = 0; i < scripts.Length; i += 3)
+		{
+			Obj(scripts[i].Name, parent, typeof(UILabel), scripts[i]);
+			Obj(scripts[i + 1].Name, parent, typeof(UITexture), scripts[i + 1]);
+			Obj(scripts[i + 2].Name, parent, scripts[i + 2]);
+		}
+	}
+
+	static void MyGames4567(GameObject parent)
+	{
+		MyGames(parent, typeof(rek4_l_sc), typeof(rek4_t_sc), typeof(rek4_tik_sc), typeof(rek5_l_sc), typeof(rek5_t_sc), typeof(rek5_tik_sc),
+			typeof(rek6_l_sc), typeof(rek6_t_sc), typeof(rek6_tik_sc), typeof(rek7_l_sc), typeof(rek7_t_sc), typeof(rek7_tik_sc));
 	}
 
 	// The prey templates av01..av16 (Genel clones each nine times), in the order of the mission words and the level data's tur.

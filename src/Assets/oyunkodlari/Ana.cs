@@ -883,6 +883,13 @@ public static class Ana
 
 			levels_sc.LevellarBaslat();
 			
+			//BENIM OYUNLARIM (reklam panelleri)
+			mygames_labels = new string[]{"Tiger Simulator","Game 1","Game 2","Game 3","Game 4","Game 5","Game 6"};
+			mygames_adres = new string[]{"com.Cybevex.DragonSimulator","com.example.game1","com.example.game2","com.example.game3","com.example.game4","com.example.game5","com.example.game6"};
+			rek_toplam = mygames_labels.Length;
+			mygames_texs = new Texture[rek_toplam];
+			tiklar = new int[rek_toplam];
+			
 			//AUDIO ATAMALARI
 			GameObject go; AudioSource[] ass;
 			go = GameObject.Find("au_kaynak");
