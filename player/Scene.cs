@@ -25,8 +25,8 @@ static class Scene
 		Obj("Terrain2", null, typeof(Terrain), typeof(BoxCollider), typeof(col7_sc));
 		Obj("sudalga", null, typeof(sudalga));
 		Obj("akarsu_ses_sc", null, typeof(akarsu_ses_sc), typeof(AudioSource));
-		Sounds("au_kaynak", 7);
-		Sounds("au_kaynak2", 5);
+		Sounds("au_kaynak", 10);
+		Sounds("au_kaynak2", 7);
 		Obj("go_admob", null);
 
 		GameObject ui = Obj("UI Root", null);

@@ -1,5 +1,7 @@
-// Runs the Player in this process on typed commands, with a save folder of its own.
+// Runs the Player in this process on typed commands, with a save folder of its own. A step may also be an action
+// of the test's own (e.g. placing an animal), run between two commands.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using UnityEngine;
 using Xunit;
@@ -12,13 +14,13 @@ class Session
 
 	public Session() { Directory.CreateDirectory(SaveDir); }
 
-	// The Player's output for these commands; the scene stays loaded until the next run.
-	public string Play(params string[] commands)
+	// The Player's output for these steps; the scene stays loaded until the next run.
+	public string Play(params object[] steps)
 	{
 		Environment.SetEnvironmentVariable("GAME_SAVE_DIR", SaveDir);
 		Environment.SetEnvironmentVariable("GAME_SEED", "7");
 		var output = new StringWriter();
-		Program.Run(new StringReader(string.Join("\n", commands)), output);
+		Program.Run(new Steps(steps), output);
 		string text = output.ToString();
 		Assert.DoesNotContain("exception:", text);
 		return text;
@@ -31,5 +33,32 @@ class Session
 		foreach (UISprite s in GameObject.Find(parent).GetComponentsInChildren<UISprite>())
 			if (s.name == sprite) return s.enabled;
 		throw new ArgumentException(sprite);
+	}
+
+	// The last text shown on a label.
+	public static string Label(string screen, string name)
+	{
+		string text = null;
+		foreach (string line in screen.Split('\n'))
+			if (line.StartsWith("label " + name + ": ")) text = line.Substring(("label " + name + ": ").Length).Trim();
+		return text;
+	}
+
+	class Steps : TextReader
+	{
+		readonly Queue<object> steps;
+
+		public Steps(object[] steps) { this.steps = new Queue<object>(steps); }
+
+		public override string ReadLine()
+		{
+			while (steps.Count > 0)
+			{
+				object step = steps.Dequeue();
+				if (step is Action action) action();
+				else return (string)step;
+			}
+			return null;
+		}
 	}
 }

@@ -596,7 +596,7 @@ public class aaaa : MonoBehaviour
 
     void Multi()
 	{	
-        jump_c -= Time.deltaTime; if (jump_c < 0f) jump_c = 0f;
+        jump_c -= Time.deltaTime; if (jump_c < 0f) { jump_c = 0f; if (Ana.m_aaaa == 25u) Ana.m_aaaa = 0u; }
 
         if (Input.accelerationEventCount > 0)
         {
@@ -674,8 +674,9 @@ public class aaaa : MonoBehaviour
             Ana.atli_mb = 0;
         }
         if (Ana.ctrl_attack_b || Input.GetKey("z")) BtAttack();
+        else if (Ana.m_aaaa == 5u) Ana.m_aaaa = 0u;
         if (Ana.ctrl_paw_b || Input.GetKey("x")) BtPaw();
-        else { paw_c = 0f; paw_b = false; }
+        else { paw_c = 0f; paw_b = false; if (Ana.m_aaaa == 4u) Ana.m_aaaa = 0u; }
         if (Ana.ctrl_zipla_b || Input.GetKey("j")) BtJump();
 
         if (Ana.ctrl_fps_b || Input.GetKey("f")) BtFps();

@@ -901,6 +901,9 @@ public static class Ana
 			as_hit=ass[4];
 			as_jump=ass[5];
 			as_whoosh=ass[6];
+			as_puan1=ass[7];
+			as_puan2=ass[8];
+			as_zehirat=ass[9];
 			
 			go = GameObject.Find("au_kaynak2");
 			ass = go.GetComponents<AudioSource>();
@@ -909,6 +912,8 @@ public static class Ana
 			as_star2=ass[2];
 			as_star3=ass[3];
 			as_gameover=ass[4];
+			as_hurt1=ass[5];
+			as_hurt2=ass[6];
 			
 			
 			//ADMOB GAMEOBJE ATAMALARI
