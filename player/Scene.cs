@@ -181,9 +181,10 @@ static class Scene
 		Labels(won, "GLabel_aferin_level", "GLabel_aferin_highbas", "GLabel_aferin_high", "GLabel_aferin_newscorebas");
 		Obj("GLabel_aferin_missionok", won, typeof(UILabel), typeof(UITweener));
 		Obj("GLabel_aferin_newscore", won, typeof(UILabel), typeof(UITweener));
-		Obj("GLabel_aferin_main", Obj("bitti_main_sc", won, typeof(bitti_main_sc)), typeof(UILabel));
-		Obj("GLabel_aferin_replay", Obj("bitti_replay_sc", won, typeof(bitti_replay_sc)), typeof(UILabel));
-		Obj("GLabel_aferin_next", Obj("bitti_next_sc", won), typeof(UILabel));
+		for (int i = 1; i <= 3; i++) Obj("aferin_yildiz" + i + "_sprite", won, typeof(UISprite), typeof(UITweener), typeof(UITweener));
+		Obj("GLabel_aferin_main", Obj("aferin_mainbt", won, typeof(bitti_main_sc)), typeof(UILabel));
+		Obj("GLabel_aferin_replay", Obj("aferin_replaybt", won, typeof(bitti_replay_sc)), typeof(UILabel));
+		Obj("GLabel_aferin_next", Obj("aferin_nextbt", won, typeof(bitti_next_sc)), typeof(UILabel));
 		MyGames4567(won);
 	}
 

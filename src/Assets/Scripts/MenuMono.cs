@@ -556,21 +556,21 @@ public class MenuMono : MonoBehaviour {
 									NGUITools.SetActive(Ana.aferin_replaybt, false);
 									NGUITools.SetActive(Ana.aferin_nextbt, false);
 									
-									Ana.aferinnewscore_label.text=Ana.puan.ToString();
-									Ana.aferinmaxscore_label.text=Ana.levs[Ana.lev_i].rekor_puan.ToString();
+									Ana.GLabel_aferin_newscore.text=Ana.puan.ToString();
+									Ana.GLabel_aferin_high.text=Ana.levs[Ana.lev_i].rekor_puan.ToString();
 									
 									if(Ana.levelok_rekor_b)
 									{
-										Ana.aferinnewscore_label.GetComponentInChildren<UITweener>().enabled=true;
+										Ana.GLabel_aferin_newscore.GetComponentInChildren<UITweener>().enabled=true;
 									}
 									else
 									{
-										Ana.aferinnewscore_label.GetComponentInChildren<UITweener>().enabled=false;
-										Ana.aferinnewscore_label.GetComponentInChildren<UITweener>().ResetToBeginning();
+										Ana.GLabel_aferin_newscore.GetComponentInChildren<UITweener>().enabled=false;
+										Ana.GLabel_aferin_newscore.GetComponentInChildren<UITweener>().ResetToBeginning();
 									}
 									
-									Ana.missionok_label.GetComponentInChildren<UITweener>().enabled=true;
-									Ana.missionok_label.GetComponentInChildren<UITweener>().ResetToBeginning();
+									Ana.GLabel_aferin_missionok.GetComponentInChildren<UITweener>().enabled=true;
+									Ana.GLabel_aferin_missionok.GetComponentInChildren<UITweener>().ResetToBeginning();
 									
 									NGUITools.SetActive(Ana.aferin_yildiz1_sprite, false);
 									NGUITools.SetActive(Ana.aferin_yildiz2_sprite, false);

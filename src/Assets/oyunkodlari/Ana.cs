@@ -846,6 +846,12 @@ public static class Ana
 			GLabel_aferin_main=GameObject.Find("GLabel_aferin_main").GetComponent<UILabel>();
 			GLabel_aferin_replay=GameObject.Find("GLabel_aferin_replay").GetComponent<UILabel>();
 			GLabel_aferin_next=GameObject.Find("GLabel_aferin_next").GetComponent<UILabel>();
+			aferin_yildiz1_sprite=GameObject.Find("aferin_yildiz1_sprite");
+			aferin_yildiz2_sprite=GameObject.Find("aferin_yildiz2_sprite");
+			aferin_yildiz3_sprite=GameObject.Find("aferin_yildiz3_sprite");
+			aferin_mainbt=GameObject.Find("aferin_mainbt");
+			aferin_replaybt=GameObject.Find("aferin_replaybt");
+			aferin_nextbt=GameObject.Find("aferin_nextbt");
 
 			GLabel_dragonshop=GameObject.Find("Label_dragonshop").GetComponent<UILabel>();
 			GLabel_youhave=GameObject.Find("Label_youhave").GetComponent<UILabel>();
