@@ -20,6 +20,10 @@ static class Scene
 		Obj("deathExplosion", null, typeof(ParticleSystem));
 		Obj("HitEffect1Flashx", null, typeof(ParticleSystem));
 		Obj("GIANT_VIPER1", null);
+		Obj("czehir1", null, typeof(Rigidbody), typeof(BoxCollider), typeof(sc_zehir)).GetComponent<Collider>().isTrigger = true;
+		Obj("czmini_sc", null, typeof(BoxCollider), typeof(czmini_sc)).GetComponent<Collider>().isTrigger = true;
+		Obj("sharknokta", Animal("Shark", null, typeof(shark2_sc)));
+		Obj("sherknokta", Animal("Sherk", null, typeof(sherk_sc)));
 		Obj("avparent", null);
 		Obj("Terrain1", null, typeof(Terrain), typeof(BoxCollider), typeof(col_sc));
 		Obj("Terrain2", null, typeof(Terrain), typeof(BoxCollider), typeof(col7_sc));
@@ -131,7 +135,7 @@ static class Scene
 		Obj("ctrl_uclabel", ctrl, typeof(UILabel), typeof(ctrl_uclabel));
 		Obj("fps_label_sc", ctrl, typeof(UILabel), typeof(fps_label_sc));
 		Obj("ctrl_enerji_sc", ctrl, typeof(UISlider), typeof(ctrl_enerji_sc));
-		foreach (Type button in new[] { typeof(ctrl_run_sc), typeof(ctrl_zoom_sc), typeof(ctrl_uc_sc), typeof(ctrl_zehir_sc), typeof(fpszoom_sc),
+		foreach (Type button in new[] { typeof(tex2_sc), typeof(ctrl_run_sc), typeof(ctrl_zoom_sc), typeof(ctrl_uc_sc), typeof(ctrl_zehir_sc), typeof(fpszoom_sc),
 			typeof(ctrl_pause_sc), typeof(tex3_sc), typeof(tikla1_sc) })
 			Obj(button.Name, ctrl, button);
 		Bar("sprite_en_aaaa", ctrl);
@@ -211,16 +215,19 @@ static class Scene
 		Type[] prey = { typeof(sparrow_sc), typeof(baykus_sc), typeof(eagle_sc), typeof(crow2_sc), typeof(duck_sc), typeof(pigeon2_sc),
 			typeof(gazelle_sc), typeof(zebra_sc), typeof(giraffe_sc), typeof(buffalo_sc), typeof(rhino_sc), typeof(elephant_sc),
 			typeof(goril_sc), typeof(hyena_sc), typeof(cheetah_sc), typeof(spider2_sc) };
-		Texture[] colours = Blanks(4);
 		GameObject parent = GameObject.Find("avparent");
-		for (int i = 0; i < prey.Length; i++)
-		{
-			GameObject av = Obj("av" + (i + 1).ToString("00"), parent, typeof(Rigidbody), typeof(BoxCollider), typeof(Renderer), typeof(Animation),
-				typeof(AudioSource), typeof(AudioSource), typeof(AudioSource), prey[i]);
-			av.GetComponent(prey[i]).GetType().GetField("tx").SetValue(av.GetComponent(prey[i]), colours);
-			Obj("alev", av, typeof(ParticleSystem));
-			Obj("patla", av, typeof(ParticleSystem));
-		}
+		for (int i = 0; i < prey.Length; i++) Animal("av" + (i + 1).ToString("00"), parent, prey[i]);
+	}
+
+	// An animal: body, collider, model, animations, sounds, two effects and its colour textures (the script's tx).
+	static GameObject Animal(string name, GameObject parent, Type script)
+	{
+		GameObject av = Obj(name, parent, typeof(Rigidbody), typeof(BoxCollider), typeof(Renderer), typeof(Animation),
+			typeof(AudioSource), typeof(AudioSource), typeof(AudioSource), script);
+		script.GetField("tx").SetValue(av.GetComponent(script), Blanks(4));
+		Obj("alev", av, typeof(ParticleSystem));
+		Obj("patla", av, typeof(ParticleSystem));
+		return av;
 	}
 
 	static GameObject Obj(string name, GameObject parent, params Type[] components)

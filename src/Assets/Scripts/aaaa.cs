@@ -578,6 +578,22 @@ public class aaaa : MonoBehaviour
         }
  
     }
+    void BtZehir()
+    {
+        if (Ana.zehir_sayisi <= 0 || Ana.zehirdevrede_b || zehir_t > 0f) return;
+        Ana.zehir_sayisi--;
+        Ana.zehir_t = 0f;
+        Ana.go_zehir.transform.position = Ana.aaaaBas.transform.position;
+        Ana.go_zehir.transform.rotation = transform.rotation;
+        Ana.go_zehir.SendMessage("Imp");
+        Ana.as_zehirat.Play();
+    }
+    void SharkYedi()
+    {
+        shark_yedi = true;
+        Ana.EnerjiSifirla();
+        Ana.OyunBitti();
+    }
     void BtJump()
     {
         if(jump_c>0f) return;

@@ -774,6 +774,8 @@ public static class Ana
 			
 			sherk=GameObject.Find("Sherk");
 			
+			go_zehir=GameObject.Find("czehir1");
+			
 			uiroot = GameObject.Find("UI Root");
 			
 			avparent = GameObject.Find("avparent");
