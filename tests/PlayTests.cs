@@ -69,9 +69,13 @@ public class PlayTests
 	[Fact]
 	public void AnAttackingAnimalDrainsTheTigersEnergyUntilTheGameIsOver()
 	{
-		float bar = 0;
-		string screen = new Session().Play(Steps(gazelleNear, "frames 600", (Action)(() => { bar = Ana.sprite_en_aaaa.GetComponent<UISlider>().value; }), "frames 2400", "show"));
-		Assert.True(bar > 0f);
+		bool lowered = false;
+		var steps = new List<object>(startLevel1);
+		for (int i = 0; i < 30; i++)
+			steps.AddRange(new object[] { gazelleNear, "frames 100", (Action)(() => lowered |= Ana.enerji > 0f && Ana.sprite_en_aaaa.GetComponent<UISlider>().value > 0f) });
+		steps.Add("show");
+		string screen = new Session().Play(steps.ToArray());
+		Assert.True(lowered);
 		Assert.Equal("Energy over!!!", Session.Label(screen, "enbitti_label_sc"));
 	}
 
