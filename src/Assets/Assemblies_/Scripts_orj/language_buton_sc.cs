@@ -11,6 +11,11 @@ public class language_buton_sc : MonoBehaviour {
 	}
 	void OnClick ()
 	{
+		Ana.set_dil = (Ana.set_dil + 1) % Ana.dil_l.Count;
+		Ana.DillereGoreEtiketler ();
+		Degis ();
+		Ana.as_click1.Play ();
+		Ana.SaveSet ();
 	}
 	public void Degis ()
 	{
