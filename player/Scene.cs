@@ -31,7 +31,7 @@ static class Scene
 		Obj("akarsu_ses_sc", null, typeof(akarsu_ses_sc), typeof(AudioSource));
 		Sounds("au_kaynak", 10);
 		Sounds("au_kaynak2", 7);
-		Obj("go_admob", null);
+		Obj("go_admob", null, typeof(go_admob_sc));
 
 		GameObject ui = Obj("UI Root", null);
 		ui.transform.localScale = new Vector3(0.002777778f, 0.002777778f, 0.002777778f);

@@ -22,7 +22,7 @@ class Session
 		var output = new StringWriter();
 		Program.Run(new Steps(steps), output);
 		string text = output.ToString();
-		Assert.DoesNotContain("exception:", text);
+		Assert.EndsWith("exceptions and errors logged: 0", text.TrimEnd());
 		return text;
 	}
 

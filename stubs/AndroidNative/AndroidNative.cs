@@ -37,6 +37,12 @@ public class AndroidGoogleAnalytics : SA_Singleton<AndroidGoogleAnalytics>
 
 public class AndroidAdMobController : SA_Singleton<AndroidAdMobController>
 {
+	bool bannerShown;
+
+	public void ShowBanner() { if (!bannerShown) Console.WriteLine("admob: show banner"); bannerShown = true; }
+
+	public void HideBanner() { if (bannerShown) Console.WriteLine("admob: hide banner"); bannerShown = false; }
+
 	public void LoadInterstitialAd() { Console.WriteLine("admob: load interstitial (none loads)"); }
 
 	public void ShowInterstitialAd() { Console.WriteLine("admob: show interstitial (none loaded)"); }

@@ -1,0 +1,22 @@
+using UnityEngine;
+
+public class go_admob_sc : MonoBehaviour {
+
+	void Show()
+	{
+		AndroidAdMobController.instance.ShowBanner();
+	}
+
+	void Hide()
+	{
+		AndroidAdMobController.instance.HideBanner();
+	}
+
+	void MyRate()
+	{
+		if(Ana.set_rate!=0)return;
+		Application.OpenURL("market://details?id=com.Cybevex.DragonSimulator");
+		Ana.set_rate=1;
+		Ana.SaveSet();
+	}
+}
