@@ -60,12 +60,7 @@ static class Scene
 			button.transform.localPosition = new Vector3(column * 170f, i < 20 ? 0f : -232.56f, 0f);
 			if (i == 0) button.AddComponent<level1_sc>();
 		}
-		Obj("credits_sc", levels, typeof(credits_sc));
-		Obj("settings_buton_sc", levels, typeof(settings_buton_sc));
-		Obj("select_sc", levels, typeof(select_sc));
-		Obj("rate_btn_sc", levels, typeof(rate_btn_sc));
-		Obj("face_btn_sc", levels, typeof(face_btn_sc));
-		Obj("dhrek_sc", levels, typeof(dhrek_sc));
+		Scripted(levels, null, typeof(credits_sc), typeof(settings_buton_sc), typeof(select_sc), typeof(rate_btn_sc), typeof(face_btn_sc), typeof(dhrek_sc));
 		MyGames(levels, typeof(rek1_l_sc), typeof(rek1_t_sc), typeof(rek1_tik_sc), typeof(rek2_l_sc), typeof(rek2_t_sc), typeof(rek2_tik_sc),
 			typeof(rek3_l_sc), typeof(rek3_t_sc), typeof(rek3_tik_sc));
 	}
@@ -104,11 +99,8 @@ static class Scene
 	{
 		GameObject shop = Panel("Panel_select", ui);
 		Labels(shop, "Label_dragonshop", "Label_youhave");
-		Obj("youhavegold_sc", shop, typeof(UILabel), typeof(youhavegold_sc));
-		Obj("selectdragon_sprite1_sc", shop, typeof(UISprite), typeof(selectdragon_sprite1_sc));
-		Obj("selectdragon_sprite2_sc", shop, typeof(UISprite), typeof(selectdragon_sprite2_sc));
-		Obj("selectdragon_sprite3_sc", shop, typeof(UISprite), typeof(selectdragon_sprite3_sc));
-		Obj("selectdragon_sprite4_sc", shop, typeof(UISprite), typeof(selectdragon_sprite4_sc));
+		Scripted(shop, typeof(UILabel), typeof(youhavegold_sc));
+		Scripted(shop, typeof(UISprite), typeof(selectdragon_sprite1_sc), typeof(selectdragon_sprite2_sc), typeof(selectdragon_sprite3_sc), typeof(selectdragon_sprite4_sc));
 		for (int i = 2; i <= 4; i++) Obj("Sprite_lock" + i, shop, typeof(UISprite));
 		Obj("wingold_sc", shop, typeof(wingold_sc));
 		Type[] close = { typeof(select_msg1_sc), typeof(select_msg2_sc), typeof(select_msg3_sc), typeof(select_msg4_sc), typeof(select_msg5_sc), typeof(select_msg6_sc) };
@@ -129,15 +121,10 @@ static class Scene
 		Labels(oyna, "GLabel_oyna_mission");
 		GameObject ctrl = Panel("Panel_ctrl", ui);
 		Labels(ctrl, "Label_gorev", "GLabel_puanbas");
-		Obj("ctrl_puan_sc", ctrl, typeof(UILabel), typeof(ctrl_puan_sc));
-		Obj("ctrl_time_sc", ctrl, typeof(UILabel), typeof(ctrl_time_sc));
-		Obj("ctrl_zehirlabel_sc", ctrl, typeof(UILabel), typeof(ctrl_zehirlabel_sc));
-		Obj("ctrl_uclabel", ctrl, typeof(UILabel), typeof(ctrl_uclabel));
-		Obj("fps_label_sc", ctrl, typeof(UILabel), typeof(fps_label_sc));
-		Obj("ctrl_enerji_sc", ctrl, typeof(UISlider), typeof(ctrl_enerji_sc));
-		foreach (Type button in new[] { typeof(tex2_sc), typeof(ctrl_run_sc), typeof(ctrl_zoom_sc), typeof(ctrl_uc_sc), typeof(ctrl_zehir_sc), typeof(fpszoom_sc),
-			typeof(ctrl_pause_sc), typeof(tex3_sc), typeof(tikla1_sc) })
-			Obj(button.Name, ctrl, button);
+		Scripted(ctrl, typeof(UILabel), typeof(ctrl_puan_sc), typeof(ctrl_time_sc), typeof(ctrl_zehirlabel_sc), typeof(ctrl_uclabel), typeof(fps_label_sc));
+		Scripted(ctrl, typeof(UISlider), typeof(ctrl_enerji_sc));
+		Scripted(ctrl, null, typeof(tex2_sc), typeof(ctrl_run_sc), typeof(ctrl_zoom_sc), typeof(ctrl_uc_sc), typeof(ctrl_zehir_sc), typeof(fpszoom_sc),
+			typeof(ctrl_pause_sc), typeof(tex3_sc), typeof(tikla1_sc));
 		Bar("sprite_en_aaaa", ctrl);
 		for (int i = 1; i <= 20; i++)
 		{
@@ -147,8 +134,8 @@ static class Scene
 			Bar("kizginlik_" + n, ctrl);
 		}
 		GameObject radar = Obj("aaaardr", ctrl, typeof(radar_aaaa_sc));
-		Type[] blips = { typeof(rn0_sc), typeof(rn1_sc), typeof(rn2_sc), typeof(rn3_sc), typeof(rn4_sc), typeof(rn5_sc), typeof(rn6_sc), typeof(rn7_sc), typeof(rn8_sc), typeof(rn9_sc) };
-		foreach (Type blip in blips) Obj(blip.Name, radar, typeof(UITexture), blip);
+		Scripted(radar, typeof(UITexture), typeof(rn0_sc), typeof(rn1_sc), typeof(rn2_sc), typeof(rn3_sc), typeof(rn4_sc), typeof(rn5_sc), typeof(rn6_sc),
+			typeof(rn7_sc), typeof(rn8_sc), typeof(rn9_sc));
 		GameObject howto = Obj("Sprite_howtoplay", ctrl, typeof(UISprite));
 		Labels(howto, "hpLabel1", "hpLabel2", "hpLabel3", "hpLabel4", "hpLabel5", "hpLabel6", "hpLabelrun", "hpLabelvenom", "hpLabelfly", "hpLabelzoom");
 		Obj("howto_x", howto, typeof(howto_x));
@@ -197,9 +184,9 @@ static class Scene
 	{
 		for (int i = 0; i < scripts.Length; i += 3)
 		{
-			Obj(scripts[i].Name, parent, typeof(UILabel), scripts[i]);
-			Obj(scripts[i + 1].Name, parent, typeof(UITexture), scripts[i + 1]);
-			Obj(scripts[i + 2].Name, parent, scripts[i + 2]);
+			Scripted(parent, typeof(UILabel), scripts[i]);
+			Scripted(parent, typeof(UITexture), scripts[i + 1]);
+			Scripted(parent, null, scripts[i + 2]);
 		}
 	}
 
@@ -234,8 +221,14 @@ static class Scene
 	{
 		var go = new GameObject(name);
 		if (parent != null) go.transform.parent = parent.transform;
-		foreach (Type t in components) go.AddComponent(t);
+		foreach (Type t in components) if (t != null) go.AddComponent(t);
 		return go;
+	}
+
+	// One object a script, named after it, with the widget it works on.
+	static void Scripted(GameObject parent, Type widget, params Type[] scripts)
+	{
+		foreach (Type script in scripts) Obj(script.Name, parent, widget, script);
 	}
 
 	static GameObject Panel(string name, GameObject parent, params Type[] components)
