@@ -36,7 +36,7 @@ public static class Program
 	{
 		foreach (Type t in typeof(Ana).Assembly.GetTypes())
 			foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
-				if (!f.IsLiteral && !f.IsInitOnly && !t.ContainsGenericParameters) f.SetValue(null, null);
+				if (!f.IsLiteral && !f.IsInitOnly) f.SetValue(null, null);
 		Engine.Reset();
 		Scene.Build();
 		Engine.Load();

@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 
 public class play_tempo_sc : MonoBehaviour
@@ -6,14 +5,6 @@ public class play_tempo_sc : MonoBehaviour
     private void Awake()
     {
         Ana.uipoplist_play_tempo = base.gameObject.GetComponent<UIPopupList>();
-    }
-
-    private void Start()
-    {
-    }
-
-    private void Update()
-    {
     }
 
     public void XChange()

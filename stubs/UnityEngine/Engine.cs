@@ -15,7 +15,6 @@ namespace UnityEngine
 		static bool loaded;
 
 		public static int ErrorCount { get; internal set; }
-		public static int FrameCount { get; private set; }
 		internal static int Generation { get; private set; }
 
 		internal static void Register(GameObject go) { objects.Add(go); }
@@ -28,7 +27,6 @@ namespace UnityEngine
 			objects.Clear();
 			loaded = false;
 			ErrorCount = 0;
-			FrameCount = 0;
 			Generation++;
 			Time.timeScale = 1f;
 			Time.fixedDeltaTime = 0.02f;
@@ -71,7 +69,6 @@ namespace UnityEngine
 						else if (c is ParticleSystem p) p.Tick(Time.deltaTime);
 						else if (c is Animation an && an.enabled) an.Tick(Time.deltaTime);
 					}
-			FrameCount++;
 		}
 
 		static bool Runs(MonoBehaviour mb) { return mb.awoken && mb.enabled && mb.gameObject.activeInHierarchy; }

@@ -2,12 +2,6 @@ using UnityEngine;
 
 public class bitti_next_sc : MonoBehaviour
 {
-	void Start()
-	{
-	}
-	void Update()
-	{
-	}
 	void OnClick()
 	{
 	Ana.as_click1.Play();
