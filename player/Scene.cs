@@ -103,6 +103,7 @@ static class Scene
 		Scripted(shop, typeof(UISprite), typeof(selectdragon_sprite1_sc), typeof(selectdragon_sprite2_sc), typeof(selectdragon_sprite3_sc), typeof(selectdragon_sprite4_sc));
 		for (int i = 2; i <= 4; i++) Obj("Sprite_lock" + i, shop, typeof(UISprite));
 		Obj("wingold_sc", shop, typeof(wingold_sc));
+		Obj("settings_ex", shop, typeof(settings_ex));
 		Type[] close = { typeof(select_msg1_sc), typeof(select_msg2_sc), typeof(select_msg3_sc), typeof(select_msg4_sc), typeof(select_msg5_sc), typeof(select_msg6_sc) };
 		Type[] yes = { null, typeof(select_msg2_yes_sc), null, typeof(select_msg4_yes), null, typeof(select_msg6_yes) };
 		string[] text = { "Label_gne1", "Label_50gm", "Label_gne2", "Label_200gm", "Label_gne3", "Label_500gm" };
@@ -140,9 +141,11 @@ static class Scene
 		Labels(howto, "hpLabel1", "hpLabel2", "hpLabel3", "hpLabel4", "hpLabel5", "hpLabel6", "hpLabelrun", "hpLabelvenom", "hpLabelfly", "hpLabelzoom");
 		Obj("howto_x", howto, typeof(howto_x));
 		GameObject pops = Panel("Panel_puananim", ui);
-		Obj("puan1", pops, typeof(UILabel), typeof(puan1_label_sc), typeof(UITweener), typeof(UITweener));
-		Obj("puan2", pops, typeof(UILabel), typeof(puan2_label_sc), typeof(UITweener), typeof(UITweener));
-		Obj("puan3", pops, typeof(UILabel), typeof(puan3_label_sc), typeof(UITweener), typeof(UITweener));
+		foreach (Type pop in new[] { typeof(puan1_label_sc), typeof(puan2_label_sc), typeof(puan3_label_sc) })
+		{
+			GameObject go = Obj(pop.Name.Substring(0, 5), pops, typeof(UILabel), pop, typeof(UITweener), typeof(UITweener));
+			go.GetComponent<UITweener>().onFinished.Add(new EventDelegate((MonoBehaviour)go.GetComponent(pop), "FinishX"));
+		}
 		Labels(Panel("Panel_loading", ui), "GLabel_loading");
 	}
 

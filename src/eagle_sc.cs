@@ -194,6 +194,8 @@ public class eagle_sc: MonoBehaviour
 		
 		if (!expimp) {return;}
 		
+		Radar();
+		
 		if (don_b)
 		{
 			if (rende.isVisible)

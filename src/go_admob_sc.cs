@@ -2,6 +2,16 @@ using UnityEngine;
 
 public class go_admob_sc : MonoBehaviour {
 
+	void Start()
+	{
+		AndroidAdMobController.instance.OnInterstitialLoaded += InterstitialLoaded;
+	}
+
+	void InterstitialLoaded()
+	{
+		Ana.gecis_m = 1;
+	}
+
 	void Show()
 	{
 		AndroidAdMobController.instance.ShowBanner();

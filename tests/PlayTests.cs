@@ -64,6 +64,7 @@ public class PlayTests
 		string screen = new Session().Play(steps.ToArray());
 		Assert.Equal("1/2", Session.Label(screen, "Label_gorev"));
 		Assert.Equal(10u * 10 + 100, Ana.puan);
+		Assert.Matches("label puan[123]: 100\n", screen);
 	}
 
 	[Fact]
@@ -83,7 +84,17 @@ public class PlayTests
 	public void TheHudCountsDownAndTheRadarShowsTheNearestAnimals()
 	{
 		string screen = new Session().Play(Steps("show",
-			(Action)(() => Assert.NotSame(Ana.radar_texs[29], GameObject.Find("rn0_sc").GetComponent<UITexture>().mainTexture)),
+			(Action)(() =>
+			{
+				// Level 1's eagles (av03..) are birds on the radar, its gazelle (av07) a ground animal, nearest first.
+				var prey = new List<GameObject> { GameObject.Find("av03"), GameObject.Find("av07") };
+				for (int i = 1; i < 10; i++) prey.Add(GameObject.Find("av03_x" + i));
+				prey.RemoveAll(p => p == null || p.transform.position.y > 100000f); // copies not in play wait far above
+				prey.Sort((a, b) => Vector3.Distance(a.transform.position, Ana.aaaa.transform.position).CompareTo(Vector3.Distance(b.transform.position, Ana.aaaa.transform.position)));
+				Assert.True(prey.Count > 2);
+				for (int i = 0; i < 10; i++)
+					Assert.Same(Ana.radar_texs[i >= prey.Count ? 29 : prey[i].name == "av07" ? 0 : 1], GameObject.Find("rn" + i + "_sc").GetComponent<UITexture>().mainTexture);
+			}),
 			"frames 60", "show"));
 		Assert.Contains("label ctrl_time_sc: 10", screen);
 		Assert.Equal("3", Session.Label(screen, "ctrl_zehirlabel_sc"));

@@ -34,6 +34,14 @@ public class ShopAndAdsTests
 		string saved = session.Saved("data.dat");
 		Assert.Contains("select_gold\t10", saved);
 		Assert.Contains("select_m\t2", saved);
+
+		// An owned tiger chosen in the shop is kept once the shop is left.
+		File.WriteAllText(Path.Combine(session.SaveDir, "data.dat"), saved.Replace("select_m\t2", "select_m\t6"));
+		screen = session.Play("frames 2", "click select_sc", "frames 2", "click selectdragon_sprite3_sc", "frames 1", "click settings_ex", "frames 2", "show");
+		Assert.Contains("panel Panel_levels", screen);
+		Assert.DoesNotContain("panel Panel_select", screen);
+		session.Play("frames 2");
+		Assert.Equal(2, Ana.select_i);
 	}
 
 	[Fact]
@@ -52,7 +60,7 @@ public class ShopAndAdsTests
 	}
 
 	[Fact]
-	public void RateShareBannerAndTheOneRatingRequestAfterAWin()
+	public void RateShareBannerTheOneRatingRequestAfterAWinAndALoadedInterstitial()
 	{
 		string win = "frames 5\nclick bitti_replay_sc\nframes 100\ntouch av03 aaaaBas\ntouch av03_x1 aaaaBas\nframes 300";
 		var session = new Session();
@@ -63,5 +71,9 @@ public class ShopAndAdsTests
 		Assert.Contains("set_rate\t1", session.Saved("data.dat"));
 		string[] banner = screen.Split('\n').Where(l => l.StartsWith("admob: show banner") || l.StartsWith("admob: hide banner")).ToArray();
 		Assert.Equal(new[] { "admob: show banner", "admob: hide banner", "admob: show banner", "admob: hide banner" }, banner);
+		Assert.DoesNotContain("admob: show interstitial", screen);
+
+		screen = session.Play("frames 5", (Action)(() => AndroidAdMobController.instance.LoadedForTest()), "click bitti_replay_sc", "frames 100");
+		Assert.Contains("admob: show interstitial\n", screen);
 	}
 }

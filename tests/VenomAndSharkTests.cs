@@ -10,13 +10,17 @@ public class VenomAndSharkTests
 	[Fact]
 	public void EachVenomShotIsLaunchedOnceTheCameraFollowsItAndNoneWithoutShotsLeft()
 	{
+		float clock = 0f;
 		string screen = new Session().Play("frames 5", "click bitti_replay_sc", "frames 100", "click tex2_sc", "frames 5", "show",
 			(Action)(() =>
 			{
 				Assert.True(Ana.zehirdevrede_b);
 				Assert.True(Vector3.Distance(Ana.play_cam.transform.position, Ana.go_zehir.transform.position) < 8f);
+				Vector3 flight = Ana.go_zehir.GetComponent<Rigidbody>().velocity;
+				Assert.True(Vector3.Distance(flight / Vector3.Distance(flight, Vector3.zero), Ana.aaaa.transform.TransformDirection(Vector3.forward)) < 0.01f);
 			}),
-			"click tex2_sc", "frames 100", noShotFlying, "click tex2_sc", "frames 100", noShotFlying, "click tex2_sc", "frames 100", noShotFlying,
+			"click tex2_sc", "frames 100", noShotFlying, (Action)(() => clock = Ana.zaman), "frames 300",
+			(Action)(() => Assert.InRange(clock - Ana.zaman, 9.5f, 10.5f)), "click tex2_sc", "frames 100", noShotFlying, "click tex2_sc", "frames 100", noShotFlying,
 			"click tex2_sc", "frames 3", noShotFlying, "show");
 		Assert.Contains("label ctrl_zehirlabel_sc: 2", screen);
 		Assert.Equal("0", Session.Label(screen, "ctrl_zehirlabel_sc"));

@@ -388,6 +388,7 @@ public class takip_aaaa : MonoBehaviour {
 		}
 		else
 		{
+			if(zehirdevrede_c>0.12f){	Time.timeScale=1f; }
 			zehirdevrede_c=0;
 			if(Ana.fps_b){Ana.play_cam.fieldOfView=30;}
 			else{Ana.play_cam.fieldOfView=60;}

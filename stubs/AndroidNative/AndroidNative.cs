@@ -1,5 +1,5 @@
 // Stand-ins for Stan's Assets Android Native: immersive mode, Google Analytics and AdMob are device services,
-// not rebuilt: analytics events and ad calls are printed; no interstitial ever loads.
+// not rebuilt: analytics events and ad calls are printed; an interstitial loads only when a test calls LoadedForTest.
 using System;
 using UnityEngine;
 
@@ -38,6 +38,9 @@ public class AndroidGoogleAnalytics : SA_Singleton<AndroidGoogleAnalytics>
 public class AndroidAdMobController : SA_Singleton<AndroidAdMobController>
 {
 	bool bannerShown;
+	bool interstitialLoaded;
+
+	public event Action OnInterstitialLoaded;
 
 	public void ShowBanner() { if (!bannerShown) Console.WriteLine("admob: show banner"); bannerShown = true; }
 
@@ -45,5 +48,16 @@ public class AndroidAdMobController : SA_Singleton<AndroidAdMobController>
 
 	public void LoadInterstitialAd() { Console.WriteLine("admob: load interstitial (none loads)"); }
 
-	public void ShowInterstitialAd() { Console.WriteLine("admob: show interstitial (none loaded)"); }
+	public void ShowInterstitialAd()
+	{
+		Console.WriteLine(interstitialLoaded ? "admob: show interstitial" : "admob: show interstitial (none loaded)");
+		interstitialLoaded = false;
+	}
+
+	// Only a test's own call: the ad network never answers here.
+	public void LoadedForTest()
+	{
+		interstitialLoaded = true;
+		OnInterstitialLoaded?.Invoke();
+	}
 }

@@ -1,5 +1,6 @@
 // Stand-in for NGUI 3.x: the widgets, the slider and popup list with their onChange lists (which the scene wires to
-// the scripts' handlers, as NGUI's inspector does), the scroll view's panel, the UI camera's statics, the tweens.
+// the scripts' handlers, as NGUI's inspector does), the scroll view's panel, the UI camera's statics, the tweens and
+// their onFinished lists.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -93,9 +94,24 @@ public class UICamera : MonoBehaviour
 	public static Vector3 lastWorldPosition;
 }
 
+// An enabled tween runs for its duration (on unscaled time, as NGUI's default), then disables itself and runs its
+// onFinished list, which the scene wires as NGUI's inspector does.
 public class UITweener : MonoBehaviour
 {
-	public void ResetToBeginning() { }
+	float elapsed;
+
+	public float duration = 1f;
+	public List<EventDelegate> onFinished = new List<EventDelegate>();
+
+	public void ResetToBeginning() { elapsed = 0f; }
+
+	void Update()
+	{
+		elapsed += Time.unscaledDeltaTime;
+		if (elapsed < duration) return;
+		enabled = false;
+		EventDelegate.Execute(onFinished);
+	}
 }
 
 public static class NGUITools

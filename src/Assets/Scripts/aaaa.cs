@@ -585,6 +585,7 @@ public class aaaa : MonoBehaviour
         Ana.zehir_t = 0f;
         Ana.go_zehir.transform.position = Ana.aaaaBas.transform.position;
         Ana.go_zehir.transform.rotation = transform.rotation;
+        Ana.go_zehir.GetComponent<Rigidbody>().velocity = transform.TransformDirection(Vector3.forward * 100f);
         Ana.go_zehir.SendMessage("Imp");
         Ana.as_zehirat.Play();
     }

@@ -119,6 +119,7 @@ public class duck_sc : MonoBehaviour {
 	{
 		if(!Ana.game_b)return;
 		if(!expimp)return;
+		Radar();
 		
 		// hogar - don
 		if(don_b)

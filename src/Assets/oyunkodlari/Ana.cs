@@ -897,6 +897,7 @@ public static class Ana
 			rek_toplam = mygames_labels.Length;
 			mygames_texs = new Texture[rek_toplam];
 			tiklar = new int[rek_toplam];
+			Rek123();
 			
 			//AUDIO ATAMALARI
 			GameObject go; AudioSource[] ass;
