@@ -451,7 +451,7 @@ public class bat2_sc : MonoBehaviour
 				int ddd = Random.Range(-75,75);	//tam aracın arkasına gitmesin diye - 75 +75
 				dxdx += ddd;
 
-				RotEmirVerEuler(dxdx,0,0.1f);
+				RotEmirVerEuler(0,dxdx,0.1f);
 
 				bk = true;
 				bk_c = 0;
