@@ -409,7 +409,7 @@ public class crow2_sc : MonoBehaviour {
 				float f_3f_=Random.Range(-75,75);
 				f_+=f_3f_;
 				
-				RotEmirVerEuler(f_,0,0.1f);
+				RotEmirVerEuler(transform.rotation.eulerAngles.x,f_,0.1f);
 				
 				bk=true;
 				bk_c=0;
@@ -763,6 +763,7 @@ public class crow2_sc : MonoBehaviour {
 				else if(s_=="czehi"){
 					if(mode!=0){
 						mode=0;
+						olu_c=float.MinValue;
 						Ana.PuanAddZehir(100);
 						
 						Ana.gorev_c++;
