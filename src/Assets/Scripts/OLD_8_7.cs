@@ -1236,6 +1236,8 @@ public class frog2_sc : MonoBehaviour
 		{
 			if(mode != 0)
 			{ Ana.PuanAddZehir(10); }
+			else
+			{ return; }
 			mode = 0;
 			Ana.gorev_c ++;
 			if(Ana.gorev_c >= Ana.gorev_h)
