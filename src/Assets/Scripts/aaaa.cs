@@ -58,6 +58,8 @@ public class aaaa : MonoBehaviour
 
         deathExp_ps = GameObject.Find("deathExplosion").GetComponent(typeof(ParticleSystem)) as ParticleSystem;
 
+        rende = GetComponentInChildren<Renderer>();
+
         Ana.radar_texs = new Texture[30];
         Ana.radar_texs = texs;
 
