@@ -979,6 +979,7 @@ public class aslan_sc : MonoBehaviour
         c = c.Substring(0, 5);
         if (c == "czehi")
         {
+            if (mode == 0) { return; }
             if (mode != 0) { Ana.PuanAddZehir(10); }
             mode = 0;
             Ana.gorev_c++;
