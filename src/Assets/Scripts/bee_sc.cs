@@ -312,7 +312,7 @@ public class bee_sc : MonoBehaviour
 						f = Ana.aaaaBas.transform.rotation.eulerAngles.y;
 						float fb = Random.Range(-75, 75);
 						f += fb;
-						RotEmirVerEuler(f, 0f, 0.1f);
+						RotEmirVerEuler(transform.rotation.eulerAngles.x, f, 0.1f);
 						bk = true;
 						bk_c = 0f;
 						bk_t = 0.2f;
