@@ -419,6 +419,7 @@ public class gazelle_sc : MonoBehaviour {
 			t = (float)Random.Range(10, 320);
 			
 			Transform tr2 = transform;
+			Quaternion rot_eski2 = tr2.rotation;
 
 			tr2.Rotate(0f, t, 0f);
 			
@@ -437,7 +438,9 @@ public class gazelle_sc : MonoBehaviour {
 				kere2++;
 			}
 
-			RotEmirVerEuler(tr2.rotation.eulerAngles.y, 0.9f);
+			float hedef_y2 = tr2.rotation.eulerAngles.y;
+			tr2.rotation = rot_eski2;
+			RotEmirVerEuler(hedef_y2, 0.9f);
 			
 			bk = true;
 			bk_c = 0f;
@@ -665,6 +668,7 @@ public class gazelle_sc : MonoBehaviour {
 			t = (float)Random.Range(10, 320);
 			
 			Transform tr = transform;
+			Quaternion rot_eski = tr.rotation;
 			
 			tr.Rotate(0f, t, 0f);
 
@@ -686,7 +690,9 @@ public class gazelle_sc : MonoBehaviour {
 			
 
 			
-			RotEmirVerEuler(tr.rotation.eulerAngles.y, 0.3f);
+			float hedef_y = tr.rotation.eulerAngles.y;
+			tr.rotation = rot_eski;
+			RotEmirVerEuler(hedef_y, 0.3f);
 			
 			bk = true;
 			bk_c = 0f;
