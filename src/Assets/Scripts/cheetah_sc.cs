@@ -260,6 +260,7 @@ public class cheetah_sc : MonoBehaviour {
 			int ptsx=0;
 			float a = UnityEngine.Random.Range(10, 320);
 			Transform tr = transform;
+			Quaternion q_ilk = tr.rotation;
 			tr.Rotate(0,a,0);
 			Vector3 v;
 			v = transform.position + tr.TransformDirection(Vector3.forward*LIM_SINIR);
@@ -268,7 +269,9 @@ public class cheetah_sc : MonoBehaviour {
 				ptsx++;
 				v = transform.position + tr.TransformDirection(Vector3.forward*LIM_SINIR);
 			}
-			RotEmirVerEuler(tr.rotation.eulerAngles.y, 0.9f);
+			float y_hedef = tr.rotation.eulerAngles.y;
+			tr.rotation = q_ilk;
+			RotEmirVerEuler(y_hedef, 0.9f);
 			bk = true;
 			bk_c = 0f;
 			bk_t = 2f;
@@ -296,6 +299,7 @@ public class cheetah_sc : MonoBehaviour {
 			int pts = 0;
 			float a = UnityEngine.Random.Range(10, 320);
 			Transform tr = transform;
+			Quaternion q_ilk = tr.rotation;
 			tr.Rotate(0,a,0);
 			v1 = transform.position + tr.TransformDirection(Vector3.forward*LIM_SU);
 			ter_h = Ana.TerHLimitsiz(v1.x, v1.z);
@@ -305,7 +309,9 @@ public class cheetah_sc : MonoBehaviour {
 				v1 = transform.position + tr.TransformDirection(Vector3.forward*LIM_SU);
 				ter_h = Ana.TerHLimitsiz(v1.x, v1.z);
 			}
-			RotEmirVerEuler(tr.rotation.eulerAngles.y, 0.3f);
+			float y_hedef = tr.rotation.eulerAngles.y;
+			tr.rotation = q_ilk;
+			RotEmirVerEuler(y_hedef, 0.3f);
 			bk = true;
 			bk_c = 0f;
 			bk_t = 2f;
