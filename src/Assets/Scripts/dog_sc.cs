@@ -1118,10 +1118,11 @@ public class dog_sc : UnityEngine.MonoBehaviour
 		key = key.Substring(0, 5);
 		if (key == "czehi")
 		{
-			if (this.mode != 0)
+			if (this.mode == 0)
 			{
-				Ana.PuanAddZehir(10u);
+				return;
 			}
+			Ana.PuanAddZehir(10u);
 			this.mode = 0;
 			Ana.gorev_c++;
 			if (Ana.gorev_c >= Ana.gorev_h)
