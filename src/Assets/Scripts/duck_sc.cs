@@ -332,7 +332,7 @@ public class duck_sc : MonoBehaviour {
 				float yy=Ana.aaaaBas.transform.rotation.eulerAngles.y;
 				int sag_sol=Random.Range(-75, 75);
 				yy+=sag_sol;
-				RotEmirVerEuler(yy,0,0.1f);
+				RotEmirVerEuler(0,yy,0.1f);
 				bk=true;
 				bk_c=0;
 				bk_t=0.2f;
@@ -709,6 +709,8 @@ public class duck_sc : MonoBehaviour {
 			{
 				mode=0;
 				Ana.PuanAddZehir(100);
+				// zehirde olum odulu Anim icinde tekrar verilmez
+				olu_c=float.MinValue;
 				
 				Ana.gorev_c++;
 				if(Ana.gorev_c>=Ana.gorev_h)Ana.LevelOk();
