@@ -1236,7 +1236,8 @@ public class lion_sc : MonoBehaviour {
 		string s2 = co + "12345";
 		s2 = s2.Substring(0,5);
 		if(s2 == "czehi")		{
-			if(mode != 0)		Ana.PuanAddZehir(10);
+			if(mode == 0)		return;
+			Ana.PuanAddZehir(10);
 			mode = 0;
 			
 			
