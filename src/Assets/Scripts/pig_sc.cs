@@ -1502,6 +1502,11 @@ public class pig_sc : MonoBehaviour
 		if(ke=="czehi")
 		{
 			//		öldür:
+
+			if(mode==0)
+			{
+				return;
+			}
 			
 			if(mode!=0)
 			{
