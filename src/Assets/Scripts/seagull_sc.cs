@@ -383,7 +383,7 @@ public class seagull_sc : MonoBehaviour {
 				
 				rel = rel+temp_f;
 				
-                RotEmirVerEuler(rel, 0, 0.1f);
+                RotEmirVerEuler(transform.rotation.eulerAngles.x, rel, 0.1f);
 
                 bk = true;
                 bk_c = 0f;
@@ -542,6 +542,7 @@ public class seagull_sc : MonoBehaviour {
 			
 			if ( yavaslatma_c > 0.5f ) {
 				yavaslatma_b = false;
+				yavaslatma_c = 0f;
 			}
         }
 	}
