@@ -605,6 +605,7 @@ public class shark2_sc : MonoBehaviour {
 
 		if(carpma){
 			yavaslatma_b = true;
+			yavaslatma_c = 0;
 		}
 	}
 	
