@@ -636,7 +636,7 @@ public class sherk2_sc : MonoBehaviour {
 		
 		ss=ss.Substring(0,4);
 		
-		if(ss=="aaaaB"){
+		if(co.collider.name.StartsWith("aaaaB")){
 			
 		}
 		else if(ss=="Caps")
