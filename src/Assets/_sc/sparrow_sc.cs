@@ -296,7 +296,7 @@ public class sparrow_sc : MonoBehaviour {
 				float ry = Ana.aaaaBas.transform.rotation.eulerAngles.y;
 				float rot_dg = Random.Range(-75,75);
 				ry += rot_dg;
-				RotEmirVerEuler(ry,0,0.1f);
+				RotEmirVerEuler(transform.rotation.eulerAngles.x, ry, 0.1f);
 				bk = true; bk_c = 0; bk_t = 0.2f;
 			return;}
 			RotSerbest();
