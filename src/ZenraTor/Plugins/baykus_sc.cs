@@ -365,7 +365,7 @@ public class baykus_sc : MonoBehaviour {
 					float hr = UnityEngine.Random.Range(-75, 75);
 					
 					hy = hy + hr;
-					RotEmirVerEuler(hy, 0, 0.1f);
+					RotEmirVerEuler(transform.rotation.eulerAngles.x, hy, 0.1f);
 					bk = true;
 					bk_c = 0f;
 					bk_t = 0.2f;
@@ -568,6 +568,7 @@ public class baykus_sc : MonoBehaviour {
 				mov_mode = 1; // yavaşla
 				yavaslatma_c += Time.deltaTime;
 				if (yavaslatma_c > 0.5f) {
+					yavaslatma_c = 0f;
 					yavaslatma_b = false;
 				}
 			}
@@ -783,6 +784,7 @@ public class baykus_sc : MonoBehaviour {
 			if (mode != 0) {
 				
 				mode = 0;
+				olu_c = float.NegativeInfinity; // puan ve görev burada sayıldı; patlama Update içindeki c_dead ile
 				
 				Ana.PuanAddZehir(100);
 				
