@@ -225,7 +225,7 @@ public class drgfly_sc : MonoBehaviour {
 				float D=Ana.aaaaBas.transform.rotation.eulerAngles.y;
 				float X=Random.Range(-75,75);
 				D+=X;
-				RotEmirVerEuler(D,0.0f,0.1f);
+				RotEmirVerEuler(transform.rotation.eulerAngles.x,D,0.1f);
 				bk=true;
 				bk_c=0.0f;
 				bk_t=0.2f;
