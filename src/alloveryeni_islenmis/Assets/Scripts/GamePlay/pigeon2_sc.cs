@@ -256,7 +256,7 @@ public class pigeon2_sc : MonoBehaviour
                 float gg = Random.Range(-75, 75);
                 yawTo += gg;
 
-                RotEmirVerEuler(yawTo, 0, 0.1f); bk = true;
+                RotEmirVerEuler(transform.rotation.eulerAngles.x, yawTo, 0.1f); bk = true;
                 bk_c = 0; bk_t = 0.2f;  return; }
             else {
                 RotSerbest();
@@ -581,7 +581,7 @@ public class pigeon2_sc : MonoBehaviour
             {
                 if (mode != 0)
                 {
-                    mode = 0;
+                    mode = 0; olu_c = float.MinValue;
                     Ana.PuanAddZehir(100);
 
                     Ana.gorev_c++; if (Ana.gorev_c >= Ana.gorev_h) { Ana.LevelOk();  }
