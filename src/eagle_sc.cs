@@ -457,7 +457,7 @@ public class eagle_sc: MonoBehaviour
 				float ff = UnityEngine.Random.Range(-75,75);
 				yy += ff;
 				
-				RotEmirVerEuler(yy,0,0.1f);
+				RotEmirVerEuler(0,yy,0.1f);
 				
 				bk = true;
 				bk_c = 0;
@@ -892,6 +892,7 @@ public class eagle_sc: MonoBehaviour
 			if (mode != 0)
 			{
 				mode = 0;
+				olu_c = float.NegativeInfinity;
 				Ana.PuanAddZehir(100);
 				Ana.gorev_c++;
 				if (Ana.gorev_c >= Ana.gorev_h)
