@@ -1324,6 +1324,7 @@ public class crocodile_sc : MonoBehaviour {
 		
 		if(wa == "czehi")
 		{
+			if(mode == 0) return;
 			
 				if(mode != 0)
 				{
