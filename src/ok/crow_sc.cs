@@ -385,7 +385,7 @@ public class crow_sc : MonoBehaviour
 			
 			y += Random.Range(-75,75)	; //kaçacağı açı
 			
-			RotEmirVerEuler(y, 0, 0.1f);
+			RotEmirVerEuler(transform.rotation.eulerAngles.x, y, 0.1f);
 			bk = true;
 			bk_c = 0.0f;
 			bk_t = 0.2f;
