@@ -261,7 +261,7 @@ public class parrot_sc : MonoBehaviour
             {
                 float num = Ana.aaaaBas.transform.rotation.eulerAngles.y;
                 num += (float)UnityEngine.Random.Range(-75, 75);
-                this.RotEmirVerEuler(num, 0f, 0.1f);
+                this.RotEmirVerEuler(0f, num, 0.1f);
                 this.bk = true;
                 this.bk_c = 0f;
                 this.bk_t = 0.2f;
