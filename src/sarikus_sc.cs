@@ -463,7 +463,7 @@ public class sarikus_sc : MonoBehaviour
 				
 				
 				
-									RotEmirVerEuler (r, 0, 0.1f);
+									RotEmirVerEuler (0, r, 0.1f);
 				
 				
 				
