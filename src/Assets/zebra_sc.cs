@@ -167,11 +167,11 @@ if(!as_2.isPlaying){as_2.Play();}
 	if(b){
 	rot_t=3f;
 	int e=0;float d=Random.Range(10,320);
-	Transform t1=transform;t1.Rotate(0,d,0);
+	Transform t1=transform;Quaternion rot_eski=t1.rotation;t1.Rotate(0,d,0);
 	while(e<11){
 	Vector3 p=transform.position+t1.TransformDirection(Vector3.forward *9f);
 	if(Mathf.Abs(p.z)>Ana.TH || Mathf.Abs(p.x)>Ana.TH){if(e<11){t1.Rotate(0,30f,0);e++;}else{break;}}else{break;}}
-	RotEmirVerEuler(t1.rotation .eulerAngles.y,0.9f);bk=true;bk_c=0;bk_t=2f;return;}
+	float hedef_y=t1.rotation .eulerAngles.y;t1.rotation=rot_eski;RotEmirVerEuler(hedef_y,0.9f);bk=true;bk_c=0;bk_t=2f;return;}
 	
 	Vector3 pos=transform.position+transform.TransformDirection(Vector3.forward *LIM_SU);
 	
@@ -187,11 +187,11 @@ if(!as_2.isPlaying){as_2.Play();}
 	if(su){
 	rot_t*=5f;
 	int e=0;float d=Random.Range(10,320);
-	Transform t1=transform;t1.Rotate(0,d,0);
+	Transform t1=transform;Quaternion rot_eski=t1.rotation;t1.Rotate(0,d,0);
 	while(e<11){
 	Vector3 p=transform.position+t1.TransformDirection(Vector3.forward *LIM_SU);
 	if(Ana.TerHLimitsiz(p.x,p.z)<Ana.su_y+0.1f){t1.Rotate(0,30f,0);e++;}else{break;}}
-	RotEmirVerEuler(t1.rotation .eulerAngles.y,0.3f);bk=true;bk_c=0;bk_t=2f;return;}
+	float hedef_y=t1.rotation .eulerAngles.y;t1.rotation=rot_eski;RotEmirVerEuler(hedef_y,0.3f);bk=true;bk_c=0;bk_t=2f;return;}
 	
 if(carpma){carpma=false;
 if(!l){float e=Random.Range(150f,210f);RotEmirVerSagaSola(e,0.9f);bk=true;bk_c=0;bk_t=1f;return;}

@@ -427,6 +427,7 @@ public class crocodile_sc : MonoBehaviour {
 				int i = 0;
 				float y = Random.Range (10, 320);
 				Transform tt = transform;
+				Quaternion rot_eski = tt.rotation;
 				tt.Rotate (0f, y, 0f);
 				Vector3 pt = pos + tt.TransformDirection (Vector3.forward * 9);
 				
@@ -438,7 +439,9 @@ public class crocodile_sc : MonoBehaviour {
 					pt = pos + tt.TransformDirection (Vector3.forward * 9);
 				}
 
-				RotEmirVerEuler (tt.rotation.eulerAngles.y, 0.3f);
+				float hedef_y = tt.rotation.eulerAngles.y;
+				tt.rotation = rot_eski;
+				RotEmirVerEuler (hedef_y, 0.3f);
 				
 				bk = true;
 				bk_c = 0f;
@@ -476,6 +479,7 @@ public class crocodile_sc : MonoBehaviour {
 			int i = 0;
 			float y = Random.Range (10, 320);
 			Transform tt = transform;
+			Quaternion rot_eski = tt.rotation;
 			tt.Rotate (0f, y, 0f);
 			p = pos + tt.TransformDirection (Vector3.forward * LIM_SU);
 			float h = Ana.TerHLimitsiz (p.x, p.z);
@@ -488,7 +492,9 @@ public class crocodile_sc : MonoBehaviour {
 				h = Ana.TerHLimitsiz (p.x, p.z);
 			}
 			
-			RotEmirVerEuler (tt.rotation.eulerAngles.y, 0.3f);
+			float hedef_y = tt.rotation.eulerAngles.y;
+			tt.rotation = rot_eski;
+			RotEmirVerEuler (hedef_y, 0.3f);
 			bk = true;
 			bk_c = 0f;
 			bk_t = 2f;

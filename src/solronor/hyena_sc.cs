@@ -328,6 +328,7 @@ public class hyena_sc : MonoBehaviour
                 int it = 0;
                 y = UnityEngine.Random.Range(10, 320);
                 Transform t23 = transform;
+                Quaternion rot_eski = t23.rotation;
                 t23.Rotate(0f, y, 0f);
                 while (true)
                 {
@@ -341,7 +342,9 @@ public class hyena_sc : MonoBehaviour
                     else
                         break;
                 }
-                RotEmirVerEuler(t23.rotation.eulerAngles.y, 0.3f);
+                float hedef_y = t23.rotation.eulerAngles.y;
+                t23.rotation = rot_eski;
+                RotEmirVerEuler(hedef_y, 0.3f);
                 bk = true;
                 bk_c = 0f;
                 bk_t = 2.0f;
@@ -477,6 +480,7 @@ public class hyena_sc : MonoBehaviour
             int it = 0;
             y = UnityEngine.Random.Range(10, 320);
             Transform t22 = transform;
+            Quaternion rot_eski = t22.rotation;
             t22.Rotate(0f, y, 0f);
             while (true)
             {
@@ -490,7 +494,9 @@ public class hyena_sc : MonoBehaviour
                     break;
             }
 
-            RotEmirVerEuler(t22.rotation.eulerAngles.y, 0.9f);
+            float hedef_y = t22.rotation.eulerAngles.y;
+            t22.rotation = rot_eski;
+            RotEmirVerEuler(hedef_y, 0.9f);
             bk = true;
             bk_c = 0f;
             bk_t = 2.0f;

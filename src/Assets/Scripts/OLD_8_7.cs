@@ -332,6 +332,7 @@ public class frog2_sc : MonoBehaviour
 			int limdon_i = 0;
 			float r = Random.Range(10,320);
 			Transform tr = transform;
+			Quaternion rot_eski = tr.rotation;
 			tr.Rotate(0,r,0);
 			
 			Vector3 p = pos + tr.TransformDirection(Vector3.forward*9);
@@ -342,7 +343,9 @@ public class frog2_sc : MonoBehaviour
 				p = pos + tr.TransformDirection(Vector3.forward*9);
 			}
 			
-			RotEmirVerEuler(tr.rotation.eulerAngles.y, 0.3f);
+			float hedef_y = tr.rotation.eulerAngles.y;
+			tr.rotation = rot_eski;
+			RotEmirVerEuler(hedef_y, 0.3f);
 			bk = true;
 			bk_c = 0;
 			bk_t = 2;
@@ -388,6 +391,7 @@ public class frog2_sc : MonoBehaviour
 			int limdon_i = 0;
 			yon = Random.Range(10, 320);
 			Transform tt = transform;
+			Quaternion rot_eski = tt.rotation;
 			tt.Rotate(0,yon,0);
 			
 			Vector3 p = pos + tt.TransformDirection(Vector3.forward*LIM_SU);
@@ -400,7 +404,9 @@ public class frog2_sc : MonoBehaviour
 				gf_y = Ana.TerHLimitsiz(p.x, p.z);
 			}
 			
-			RotEmirVerEuler(tt.rotation.eulerAngles.y, 0.3f);
+			float hedef_y = tt.rotation.eulerAngles.y;
+			tt.rotation = rot_eski;
+			RotEmirVerEuler(hedef_y, 0.3f);
 			bk = true;
 			bk_c = 0;
 			bk_t = 2;

@@ -278,6 +278,7 @@ public class aslan_sc : MonoBehaviour
             int v = 0;
             float y = Random.Range(10, 320);
             Transform t = transform;
+            Quaternion rot_eski = t.rotation;
             t.Rotate(0f, y, 0f);
             Vector3 p = pos + t.TransformDirection(Vector3.forward * 9f);
             while ((Mathf.Abs(p.z) > Ana.TH || Mathf.Abs(p.x) > Ana.TH) && v < 11)
@@ -286,7 +287,9 @@ public class aslan_sc : MonoBehaviour
                 v++;
                 p = pos + t.TransformDirection(Vector3.forward * 9f);
             }
-            RotEmirVerEuler(t.rotation.eulerAngles.y, 0.3f);
+            float hedef_y = t.rotation.eulerAngles.y;
+            t.rotation = rot_eski;
+            RotEmirVerEuler(hedef_y, 0.3f);
             bk = true;
             bk_c = 0;
             bk_t = 2f;
@@ -308,6 +311,7 @@ public class aslan_sc : MonoBehaviour
             int v = 0;
             float y = Random.Range(10, 320);
             Transform t = transform;
+            Quaternion rot_eski = t.rotation;
             t.Rotate(0f, y, 0f);
             pos2 = pos + t.TransformDirection(Vector3.forward * LIM_SU);
             while (Ana.TerHLimitsiz(pos2.x, pos2.z) < Ana.su_y + 0.1f && v < 11)
@@ -316,7 +320,9 @@ public class aslan_sc : MonoBehaviour
                 v++;
                 pos2 = pos + t.TransformDirection(Vector3.forward * LIM_SU);
             }
-            RotEmirVerEuler(t.rotation.eulerAngles.y, 0.3f);
+            float hedef_y = t.rotation.eulerAngles.y;
+            t.rotation = rot_eski;
+            RotEmirVerEuler(hedef_y, 0.3f);
             bk = true;
             bk_c = 0;
             bk_t = 2f;

@@ -525,6 +525,7 @@ public class dog_sc : UnityEngine.MonoBehaviour
 				int tries = 0;
 				turn = (float)Random.Range(10, 320);
 				UnityEngine.Transform self = ((UnityEngine.Component)this).transform;
+				Quaternion rot_eski = self.rotation;
 				self.Rotate(0f, turn, 0f);
 				while (true)
 				{
@@ -537,7 +538,9 @@ public class dog_sc : UnityEngine.MonoBehaviour
 					self.Rotate(0f, 30f, 0f);
 					tries++;
 				}
-				this.RotEmirVerEuler(self.rotation.eulerAngles.y, 0.3f);
+				float hedef_y = self.rotation.eulerAngles.y;
+				self.rotation = rot_eski;
+				this.RotEmirVerEuler(hedef_y, 0.3f);
 				this.bk = true;
 				this.bk_c = 0f;
 				this.bk_t = 2f;
@@ -549,6 +552,7 @@ public class dog_sc : UnityEngine.MonoBehaviour
 			int tries = 0;
 			turn = (float)Random.Range(10, 320);
 			UnityEngine.Transform self = ((UnityEngine.Component)this).transform;
+			Quaternion rot_eski = self.rotation;
 			self.Rotate(0f, turn, 0f);
 			while (true)
 			{
@@ -561,7 +565,9 @@ public class dog_sc : UnityEngine.MonoBehaviour
 				self.Rotate(0f, 30f, 0f);
 				tries++;
 			}
-			this.RotEmirVerEuler(self.rotation.eulerAngles.y, 0.3f);
+			float hedef_y = self.rotation.eulerAngles.y;
+			self.rotation = rot_eski;
+			this.RotEmirVerEuler(hedef_y, 0.3f);
 			this.bk = true;
 			this.bk_c = 0f;
 			this.bk_t = 2f;

@@ -342,6 +342,7 @@ public class elephant_sc : MonoBehaviour
 
 				aci = Random.Range (10, 320);
 				tr = transform;
+				Quaternion rot_eski = tr.rotation;
 				tr.Rotate (0f, aci, 0f);
 
 				while (true) {
@@ -359,7 +360,9 @@ public class elephant_sc : MonoBehaviour
 					break;
 				}
 
-				RotEmirVerEuler (tr.rotation.eulerAngles.y, 0.9f);
+				float hedef_y = tr.rotation.eulerAngles.y;
+				tr.rotation = rot_eski;
+				RotEmirVerEuler (hedef_y, 0.9f);
 				bk = true;
 				bk_c = 0f;
 				bk_t = 2f;
@@ -387,6 +390,7 @@ public class elephant_sc : MonoBehaviour
 					donguBittiSay = 0;
 					aci = Random.Range (10, 320);
 					tr = transform;
+					Quaternion rot_eski = tr.rotation;
 					tr.Rotate (0f, aci, 0f);
 
 					while (true) {
@@ -404,7 +408,9 @@ public class elephant_sc : MonoBehaviour
 						break;
 					}
 
-					RotEmirVerEuler (tr.rotation.eulerAngles.y, 0.3f);
+					float hedef_y = tr.rotation.eulerAngles.y;
+					tr.rotation = rot_eski;
+					RotEmirVerEuler (hedef_y, 0.3f);
 					bk = true;
 					bk_c = 0f;
 					bk_t = 2f;

@@ -308,6 +308,7 @@ public class lion_sc : MonoBehaviour {
 			ang = Random.Range(10,320);
 			
 			Transform t = transform;
+			Quaternion rot_eski = t.rotation;
 			
 				t.Rotate(0,ang,0);
 				
@@ -322,7 +323,9 @@ public class lion_sc : MonoBehaviour {
 					pnt+= t.TransformDirection(Vector3.forward * 9.0f);
 				}
 	
-			RotEmirVerEuler(t.rotation.eulerAngles.y, 0.3f);
+			float hedef_y = t.rotation.eulerAngles.y;
+			t.rotation = rot_eski;
+			RotEmirVerEuler(hedef_y, 0.3f);
 			bk =  true;
 			bk_c = 0;
 			bk_t = 2;
@@ -365,6 +368,7 @@ public class lion_sc : MonoBehaviour {
 			float ang = Random.Range(10,320);
 			
 			Transform t = transform;
+			Quaternion rot_eski = t.rotation;
 			
 				t.Rotate(0,ang,0);
 				
@@ -381,7 +385,9 @@ public class lion_sc : MonoBehaviour {
 					hh = Ana.TerHLimitsiz(pnt.x, pnt.z);
 				}
 			
-			RotEmirVerEuler(t.rotation.eulerAngles.y, 0.3f);
+			float hedef_y = t.rotation.eulerAngles.y;
+			t.rotation = rot_eski;
+			RotEmirVerEuler(hedef_y, 0.3f);
 			bk =  true;
 			bk_c = 0;
 			bk_t = 2;

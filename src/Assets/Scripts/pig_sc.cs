@@ -439,6 +439,7 @@ public class pig_sc : MonoBehaviour
 			Transform bas;
 
 			bas=transform;
+			Quaternion rot_eski = bas.rotation;
 
 			bas.Rotate(0.0f,aci1,0.0f);	
 
@@ -452,7 +453,9 @@ public class pig_sc : MonoBehaviour
 				mip=pos + bas.TransformDirection ( Vector3.forward * LIM_SINIR);
 			}
 			
-			RotEmirVerEuler(bas.rotation.eulerAngles.y,0.3f);
+			float hedef_y = bas.rotation.eulerAngles.y;
+			bas.rotation = rot_eski;
+			RotEmirVerEuler(hedef_y,0.3f);
 
 			bk=true;
 			bk_c=0.0f;
@@ -495,6 +498,7 @@ public class pig_sc : MonoBehaviour
 			Transform ba;
 			
 			ba=transform;
+			Quaternion rot_eski = ba.rotation;
 			
 			ba.Rotate(0.0f,aci12,0.0f);	
 			
@@ -510,7 +514,9 @@ public class pig_sc : MonoBehaviour
 				aci1=Ana.TerHLimitsiz(dirX.x,dirX.z);
 			}		
 			
-			RotEmirVerEuler(ba.rotation.eulerAngles.y,0.3f);
+			float hedef_y = ba.rotation.eulerAngles.y;
+			ba.rotation = rot_eski;
+			RotEmirVerEuler(hedef_y,0.3f);
 
 			bk=true;
 			bk_c=0.0f;

@@ -369,6 +369,7 @@ public class goril_sc : MonoBehaviour
 				int sayac = 0;
 				float arad = Random.Range(10, 320);
 				Transform atran = transform;
+				Quaternion rot_eski = atran.rotation;
 				atran.Rotate(0f, arad, 0f);
 				while(true)
 				{
@@ -381,7 +382,9 @@ public class goril_sc : MonoBehaviour
 					}
 					else break;
 				}
-				RotEmirVerEuler(atran.rotation.eulerAngles.y,0.3f);
+				float hedef_y = atran.rotation.eulerAngles.y;
+				atran.rotation = rot_eski;
+				RotEmirVerEuler(hedef_y,0.3f);
 				bk = true;
 				bk_c = 0f;
 				bk_t = 2.0f;
@@ -393,6 +396,7 @@ public class goril_sc : MonoBehaviour
 			int sayac = 0;
 			float arad = Random.Range(10, 320);
 			Transform atran = transform;
+			Quaternion rot_eski = atran.rotation;
 			atran.Rotate(0f, arad, 0f);
 			while(true)
 			{
@@ -404,7 +408,9 @@ public class goril_sc : MonoBehaviour
 				}
 				else break;
 			}
-			RotEmirVerEuler(atran.rotation.eulerAngles.y,0.9f);
+			float hedef_y = atran.rotation.eulerAngles.y;
+			atran.rotation = rot_eski;
+			RotEmirVerEuler(hedef_y,0.9f);
 			bk = true;
 			bk_c = 0f;
 			bk_t = 2.0f;

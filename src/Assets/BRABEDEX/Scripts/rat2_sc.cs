@@ -396,6 +396,7 @@ public class rat2_sc : MonoBehaviour
 				float rot_eulery_0;
 				rot_eulery_0 = UnityEngine.Random.Range (10, 320);
 				Transform treni = this.transform;
+				Quaternion rot_eski = treni.rotation;
 				treni.Rotate (0f, rot_eulery_0, 0f);
 				while (true) {
 					vvv = pos + treni.TransformDirection (Vector3.forward * LIM_SU);
@@ -405,7 +406,9 @@ public class rat2_sc : MonoBehaviour
 						sayyy++;
 						continue;
 					}
-					RotEmirVerEuler (treni.rotation.eulerAngles.y, 0.3f);
+					float hedef_y = treni.rotation.eulerAngles.y;
+					treni.rotation = rot_eski;
+					RotEmirVerEuler (hedef_y, 0.3f);
 					break;
 				}
 				bk = true;
@@ -419,6 +422,7 @@ public class rat2_sc : MonoBehaviour
 				float rot_eulery_0;
 				rot_eulery_0 = UnityEngine.Random.Range (10, 320);
 				Transform treni = this.transform;
+				Quaternion rot_eski = treni.rotation;
 				treni.Rotate (0f, rot_eulery_0, 0f);
 				Vector3 vvv;
 				while (true) {
@@ -432,7 +436,9 @@ public class rat2_sc : MonoBehaviour
 					}
 					break;
 				}
-				RotEmirVerEuler (treni.rotation.eulerAngles.y, 0.3f);
+				float hedef_y = treni.rotation.eulerAngles.y;
+				treni.rotation = rot_eski;
+				RotEmirVerEuler (hedef_y, 0.3f);
 				bk = true;
 				bk_c = 0f;
 				bk_t = 2f;

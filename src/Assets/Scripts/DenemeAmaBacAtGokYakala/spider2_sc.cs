@@ -208,6 +208,7 @@ public class spider2_sc : MonoBehaviour {
 			int deneme = 0;
 			float rot_fark = Random.Range (10, 320);
 			Transform spitr = transform;
+			Quaternion rot_eski = spitr.rotation;
 			spitr.Rotate(0f,rot_fark,0f);
 			Vector3 sokak;
 			sokak = pos + spitr.TransformDirection(Vector3.forward*9f);
@@ -219,7 +220,9 @@ public class spider2_sc : MonoBehaviour {
 				else break;
 				sokak = pos + spitr.TransformDirection(Vector3.forward*9f);
 			}
-			RotEmirVerEuler(spitr.rotation.eulerAngles.y, 0.3f);
+			float hedef_y = spitr.rotation.eulerAngles.y;
+			spitr.rotation = rot_eski;
+			RotEmirVerEuler(hedef_y, 0.3f);
 			bk = true;
 			bk_c = 0f;
 			bk_t = 2f;
@@ -242,6 +245,7 @@ public class spider2_sc : MonoBehaviour {
 			int deneme = 0;
 			float rot_fark = Random.Range (10, 320);
 			Transform spitr = transform;
+			Quaternion rot_eski = spitr.rotation;
 			spitr.Rotate(0f,rot_fark,0f);
 			Vector3 sokak = pos + spitr.TransformDirection(Vector3.forward*LIM_SU);
 			float sokak_y = Ana.TerHLimitsiz(sokak.x, sokak.z);
@@ -251,7 +255,9 @@ public class spider2_sc : MonoBehaviour {
 				sokak = pos + spitr.TransformDirection(Vector3.forward*LIM_SU);
 				sokak_y = Ana.TerHLimitsiz(sokak.x, sokak.z);
 			}
-			RotEmirVerEuler(spitr.rotation.eulerAngles.y, 0.3f);
+			float hedef_y = spitr.rotation.eulerAngles.y;
+			spitr.rotation = rot_eski;
+			RotEmirVerEuler(hedef_y, 0.3f);
 			bk = true;
 			bk_c = 0f;
 			bk_t = 2f;

@@ -489,6 +489,7 @@ public class rhino_sc : MonoBehaviour {
 			
 			cv = Random.Range( 10, 320 );
 			
+			Quaternion rot_eski = transform.rotation;
 			transform.Rotate(0, cv, 0);
 			
 			while ( true ) {
@@ -504,7 +505,9 @@ public class rhino_sc : MonoBehaviour {
 				
 			}
 			
-			RotEmirVerEuler(transform.rotation.eulerAngles.y, 0.9f);
+			float hedef_y = transform.rotation.eulerAngles.y;
+			transform.rotation = rot_eski;
+			RotEmirVerEuler(hedef_y, 0.9f);
 			
 			bk = true;	// kararlı mod ağız sular
 			bk_c = 0;
@@ -736,6 +739,7 @@ public class rhino_sc : MonoBehaviour {
 
 			cv = Random.Range( 10, 320 ); // çıkılacak yönü bul
 			
+			Quaternion rot_eski = transform.rotation;
 			transform.Rotate(0, cv, 0);
 			
 			while ( true ) {
@@ -753,7 +757,9 @@ public class rhino_sc : MonoBehaviour {
 				
 			}
 			
-			RotEmirVerEuler(transform.rotation.eulerAngles.y, 0.3f);
+			float hedef_y = transform.rotation.eulerAngles.y;
+			transform.rotation = rot_eski;
+			RotEmirVerEuler(hedef_y, 0.3f);
 
 			bk = true;	// kararlı mod ağız sular
 			bk_c = 0;

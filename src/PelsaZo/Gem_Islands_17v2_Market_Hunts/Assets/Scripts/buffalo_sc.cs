@@ -298,6 +298,7 @@ public class buffalo_sc : MonoBehaviour {
 			int kor = 0;
 			tut = Random.Range(10,320);
 			Transform to = transform;
+			Quaternion rot_eski = to.rotation;
 			to.Rotate(0f,tut,0f);
 			ao = transform.position + to.TransformDirection(Vector3.forward*LIM_SINIR);
 			while((Mathf.Abs(ao.z) > Ana.TH || Mathf.Abs(ao.x) > Ana.TH) && kor < 11) {
@@ -305,7 +306,9 @@ public class buffalo_sc : MonoBehaviour {
 				kor++;
 				ao = transform.position + to.TransformDirection(Vector3.forward*LIM_SINIR);
 			}
-			RotEmirVerEuler(to.rotation.eulerAngles.y, 0.9f);
+			float hedef_y = to.rotation.eulerAngles.y;
+			to.rotation = rot_eski;
+			RotEmirVerEuler(hedef_y, 0.9f);
 			bk = true;
 			bk_c = 0.0f;
 			bk_t = 2.0f;
@@ -330,6 +333,7 @@ public class buffalo_sc : MonoBehaviour {
 			int kor = 0;
 			tut = Random.Range(10,320);
 			Transform to = transform;
+			Quaternion rot_eski = to.rotation;
 			to.Rotate(0f,tut,0f);
 			ao = transform.position + to.TransformDirection(Vector3.forward*LIM_SU);
 			st = Ana.TerHLimitsiz(ao.x, ao.z);
@@ -339,7 +343,9 @@ public class buffalo_sc : MonoBehaviour {
 				ao = transform.position + to.TransformDirection(Vector3.forward*LIM_SU);
 				st = Ana.TerHLimitsiz(ao.x, ao.z);
 			}
-			RotEmirVerEuler(to.rotation.eulerAngles.y, 0.3f);
+			float hedef_y = to.rotation.eulerAngles.y;
+			to.rotation = rot_eski;
+			RotEmirVerEuler(hedef_y, 0.3f);
 			bk = true;
 			bk_c = 0.0f;
 			bk_t = 2.0f;

@@ -294,6 +294,7 @@ public class giraffe_sc : MonoBehaviour
 			int say = 0;
 			float a = Random.Range (10, 320);
 			Transform tt = transform;
+			Quaternion rot_eski = tt.rotation;
 			tt.Rotate (0, a, 0);
 			while (true) {
 				Vector3 p = transform.position + tt.TransformDirection (Vector3.forward * LIM_SINIR);
@@ -306,7 +307,9 @@ public class giraffe_sc : MonoBehaviour
 				}
 				break;
 			}
-			RotEmirVerEuler (tt.rotation.eulerAngles.y, 0.9f);
+			float hedef_y = tt.rotation.eulerAngles.y;
+			tt.rotation = rot_eski;
+			RotEmirVerEuler (hedef_y, 0.9f);
 			bk = true;
 			bk_c = 0.0f;
 			bk_t = 2.0f;
@@ -333,6 +336,7 @@ public class giraffe_sc : MonoBehaviour
 			int say = 0;
 			float a = Random.Range (10, 320);
 			Transform tt = transform;
+			Quaternion rot_eski = tt.rotation;
 			tt.Rotate (0, a, 0);
 			while (true) {
 				Vector3 p = transform.position + tt.TransformDirection (Vector3.forward * LIM_SU);
@@ -344,7 +348,9 @@ public class giraffe_sc : MonoBehaviour
 				}
 				break;
 			}
-			RotEmirVerEuler (tt.rotation.eulerAngles.y, 0.3f);
+			float hedef_y = tt.rotation.eulerAngles.y;
+			tt.rotation = rot_eski;
+			RotEmirVerEuler (hedef_y, 0.3f);
 			bk = true;
 			bk_c = 0.0f;
 			bk_t = 2.0f;
