@@ -427,6 +427,7 @@ public class parrot_sc : MonoBehaviour
             if (this.yavaslatma_c > 0.5f)
             {
                 this.yavaslatma_b = false;
+                this.yavaslatma_c = 0f;
             }
         }
     }

@@ -644,7 +644,10 @@ public class bat2_sc : MonoBehaviour
 				mov_mode = 1;
 				yavaslatma_c += Time.deltaTime;
 				if (yavaslatma_c > 0.5f)
+				{
 					yavaslatma_b = false;
+					yavaslatma_c = 0;
+				}
 			}
 		}
 	}

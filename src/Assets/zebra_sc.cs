@@ -306,7 +306,7 @@ bk=true;bk_c=0;bk_t=1f;return;}
     if(b<a){mov_mode=2;return;}
     }
 	if(yavaslatma_b){mov_mode=1;yavaslatma_c+=Time.deltaTime;
-	if(yavaslatma_c>0.5f){yavaslatma_b=false;}
+	if(yavaslatma_c>0.5f){yavaslatma_b=false;yavaslatma_c=0;}
 	}
 	}
 	void Mov(){

@@ -879,6 +879,7 @@ public class crocodile_sc : MonoBehaviour {
 			{
 				
 				yavaslatma_b = false;
+				yavaslatma_c = 0;
 			}
 		}
 	}

@@ -571,6 +571,7 @@ public class crow_sc : MonoBehaviour
 				if(yavaslatma_c > 0.5f)
 				{
 					yavaslatma_b = false;
+					yavaslatma_c = 0;
 				}
 			}
 		}

@@ -776,6 +776,7 @@ public class frog2_sc : MonoBehaviour
 			if(yavaslatma_c > 0.5f)
 			{
 				yavaslatma_b = false;
+				yavaslatma_c = 0;
 			}
 		}
 	}

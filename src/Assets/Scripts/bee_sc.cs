@@ -465,7 +465,10 @@ public class bee_sc : MonoBehaviour
 			mov_mode = 1;
 			yavaslatma_c += Time.deltaTime;
 			if (yavaslatma_c > 0.5f)//sureli olalim
+			{
 				yavaslatma_b = false;
+				yavaslatma_c = 0f;
+			}
 			}
 	}
 

@@ -737,6 +737,7 @@ public class dog_sc : UnityEngine.MonoBehaviour
 		if (this.yavaslatma_c > 0.5f)
 		{
 			this.yavaslatma_b = false;
+			this.yavaslatma_c = 0f;
 		}
 	}
 

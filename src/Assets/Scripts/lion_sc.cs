@@ -758,6 +758,7 @@ public class lion_sc : MonoBehaviour {
 			yavaslatma_c+= Time.deltaTime;
 			if(yavaslatma_c > 0.5f)			{
 				yavaslatma_b = false;
+				yavaslatma_c = 0;
 			}
 		}
 

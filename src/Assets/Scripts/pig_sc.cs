@@ -987,6 +987,7 @@ public class pig_sc : MonoBehaviour
 			if(yavaslatma_c>0.5f)
 			{
 				yavaslatma_b=false;
+				yavaslatma_c=0;
 			}
 		}
 		

@@ -392,7 +392,7 @@ public class sparrow_sc : MonoBehaviour {
 		if(pos.x < XZ_MIN2 || pos.z < XZ_MIN2  || pos.x > XZ_MAX2 || pos.z > XZ_MAX2 ){ mov_mode = 2; carpma = true;
 			transform.position = new Vector3(transform.position.x * 0.99f, transform.position.y, transform.position.z * 0.99f);
 			return; }
-		if(yavaslatma_b){ mov_mode = 1; yavaslatma_c += Time.deltaTime;if(yavaslatma_c > 0.5f)yavaslatma_b = false;}
+		if(yavaslatma_b){ mov_mode = 1; yavaslatma_c += Time.deltaTime;if(yavaslatma_c > 0.5f){ yavaslatma_b = false; yavaslatma_c = 0; }}
 	}
 	private void Mov(){ //mov ctrl
 		switch(mov_mode){

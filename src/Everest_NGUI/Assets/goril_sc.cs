@@ -550,6 +550,7 @@ public class goril_sc : MonoBehaviour
 			if(yavaslatma_c>0.5f)
 			{
 				yavaslatma_b = false;
+				yavaslatma_c = 0;
 			}
 		}
 	}

@@ -626,6 +626,7 @@ public class rat2_sc : MonoBehaviour
 			yavaslatma_c += Time.deltaTime;
 			if (yavaslatma_c > 0.5f) {
 				yavaslatma_b = false;
+				yavaslatma_c = 0;
 			}
 		}
 	}

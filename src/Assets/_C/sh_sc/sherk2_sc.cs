@@ -500,8 +500,10 @@ public class sherk2_sc : MonoBehaviour {
 		if (yavaslatma_b) {
 			mov_mode= 1; // yavaşlat 
 			yavaslatma_c+=Time.deltaTime;
-			if(yavaslatma_c>.5f)
+			if(yavaslatma_c>.5f){
 				yavaslatma_b=false;
+				yavaslatma_c=0;
+			}
 		}
 		
 		

@@ -372,7 +372,7 @@ public class drgfly_sc : MonoBehaviour {
 			if (yavaslatma_b==true) {
 				mov_mode=1;
 				yavaslatma_c+=Time.deltaTime;
-				if (yavaslatma_c>0.5f) yavaslatma_b=false;
+				if (yavaslatma_c>0.5f) { yavaslatma_b=false; yavaslatma_c=0.0f; }
 			}
 		}
 	}

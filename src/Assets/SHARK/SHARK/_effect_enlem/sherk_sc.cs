@@ -517,7 +517,10 @@ public class sherk_sc : MonoBehaviour
             mov_mode = 1;
             yavaslatma_c += Time.deltaTime;
             if (yavaslatma_c > 0.5f)
+            {
                 yavaslatma_b = false;
+                yavaslatma_c = 0;
+            }
         }
 
         if (saldiri_b)

@@ -1025,6 +1025,7 @@ public class rhino_sc : MonoBehaviour {
 			if ( yavaslatma_c > 0.5f ) {
 				
 				yavaslatma_b = false;
+				yavaslatma_c = 0;
 				
 			}
 			

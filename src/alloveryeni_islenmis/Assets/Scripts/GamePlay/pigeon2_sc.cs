@@ -381,7 +381,7 @@ public class pigeon2_sc : MonoBehaviour
         if (pos.x < -Ana.THLIMB || pos.z < -Ana.THLIMB || pos.x > Ana.THLIMB || pos.z > Ana.THLIMB) { mov_mode = 2;
                         transform.position = new Vector3(transform.position.x * 0.99f, transform.position.y, transform.position.z * 0.99f);  return; }
 
-        if (yavaslatma_b) { mov_mode = 1;yavaslatma_c += Time.deltaTime;  if (yavaslatma_c > 0.5f) { yavaslatma_b = false; } }
+        if (yavaslatma_b) { mov_mode = 1;yavaslatma_c += Time.deltaTime;  if (yavaslatma_c > 0.5f) { yavaslatma_b = false; yavaslatma_c = 0; } }
     }
 
 
