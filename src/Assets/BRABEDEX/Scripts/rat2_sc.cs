@@ -962,6 +962,7 @@ public class rat2_sc : MonoBehaviour
 		string name = co + "12345";
 		name = name.Substring (0, 5);
 		if (name == "czehi") {
+			if (mode == 0) return;
 			if(mode != 0)
 			{
 				Ana.PuanAddZehir(10);

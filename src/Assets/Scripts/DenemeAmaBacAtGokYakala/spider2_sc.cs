@@ -768,6 +768,7 @@ public class spider2_sc : MonoBehaviour {
 		string coname = co.ToString() + "12345";
 		coname = coname.Substring(0, 5);
 		if(coname == "czehi"){
+			if(mode == 0) return;
 			if(mode != 0){
 				Ana.PuanAddZehir(10);
 			}
