@@ -378,7 +378,7 @@ public class pigeon_sc : MonoBehaviour
                     float ftemp2 = Random.Range(-75, 75);
 
                     ftemp1 += ftemp2;
-                    RotEmirVerEuler(ftemp1, 0, 0.1f);
+                    RotEmirVerEuler(transform.rotation.eulerAngles.x, ftemp1, 0.1f);
 
                     bk = true;
                     bk_c = 0;

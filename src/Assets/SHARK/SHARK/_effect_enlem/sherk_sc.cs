@@ -638,7 +638,7 @@ public class sherk_sc : MonoBehaviour
         char b = name[4];
 
         name = name.Substring(0, 4);
-        if (name != "aaaaB")
+        if (name != "aaaa" || b != 'B')
             if (name != "Caps")
             {
                 carpma = true;                
