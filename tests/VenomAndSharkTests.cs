@@ -40,6 +40,15 @@ public class VenomAndSharkTests
 	}
 
 	[Fact]
+	public void AnEagleKilledByVenomCountsOnceForTheMission()
+	{
+		string screen = new Session().Play("frames 5", "click bitti_replay_sc", "frames 100", "click tex2_sc", "frames 2", "touch czehir1 av03_x2",
+			"frames 300", "show");
+		Assert.Equal(1, Ana.gorev_c);
+		Assert.DoesNotContain("panel Panel_aferin", screen);
+	}
+
+	[Fact]
 	public void ASharkCatchingTheTigerEndsTheGame()
 	{
 		string screen = new Session().Play("frames 5", "click bitti_replay_sc", "frames 100", "touch Shark aaaaBas", "frames 30", "show");
