@@ -106,10 +106,8 @@ public class parrot_sc : MonoBehaviour
                 if (this.carpzip)
                 {
                     base.GetComponent<Rigidbody>().AddForce(Vector3.up * 80f + base.transform.TransformDirection(Vector3.back * 10f));
-                    Transform transform = base.transform;
-                    transform.position += base.transform.TransformDirection(Vector3.back * 0.5f);
-                    Transform transform2 = base.transform;
-                    transform2.position += base.transform.TransformDirection(Vector3.up * 0.5f);
+                    base.transform.position += base.transform.TransformDirection(Vector3.back * 0.5f);
+                    base.transform.position += base.transform.TransformDirection(Vector3.up * 0.5f);
                     this.carpzip = false;
                     this.rot_t = this.rot_c + 0.3f;
                 }

@@ -175,16 +175,16 @@ public class dog_sc : UnityEngine.MonoBehaviour
 		this.an7 = "Attack";
 		this.an8 = "Attack Jump";
 		this.an9 = "Hit Front";
-		((UnityEngine.Animation)base.GetComponent<UnityEngine.Animation>())[this.an0].speed = 0.9f;
-		((UnityEngine.Animation)base.GetComponent<UnityEngine.Animation>())[this.an1].speed = 0.9f;
-		((UnityEngine.Animation)base.GetComponent<UnityEngine.Animation>())[this.an2].speed = 0.5f;
-		((UnityEngine.Animation)base.GetComponent<UnityEngine.Animation>())[this.an3].speed = 1f;
-		((UnityEngine.Animation)base.GetComponent<UnityEngine.Animation>())[this.an4].speed = 0.5f;
-		((UnityEngine.Animation)base.GetComponent<UnityEngine.Animation>())[this.an5].speed = 0.5f;
-		((UnityEngine.Animation)base.GetComponent<UnityEngine.Animation>())[this.an6].speed = 2.7f;
-		((UnityEngine.Animation)base.GetComponent<UnityEngine.Animation>())[this.an7].speed = 2.7f;
-		((UnityEngine.Animation)base.GetComponent<UnityEngine.Animation>())[this.an8].speed = 2.7f;
-		((UnityEngine.Animation)base.GetComponent<UnityEngine.Animation>())[this.an9].speed = 0.5f;
+		base.GetComponent<UnityEngine.Animation>()[this.an0].speed = 0.9f;
+		base.GetComponent<UnityEngine.Animation>()[this.an1].speed = 0.9f;
+		base.GetComponent<UnityEngine.Animation>()[this.an2].speed = 0.5f;
+		base.GetComponent<UnityEngine.Animation>()[this.an3].speed = 1f;
+		base.GetComponent<UnityEngine.Animation>()[this.an4].speed = 0.5f;
+		base.GetComponent<UnityEngine.Animation>()[this.an5].speed = 0.5f;
+		base.GetComponent<UnityEngine.Animation>()[this.an6].speed = 2.7f;
+		base.GetComponent<UnityEngine.Animation>()[this.an7].speed = 2.7f;
+		base.GetComponent<UnityEngine.Animation>()[this.an8].speed = 2.7f;
+		base.GetComponent<UnityEngine.Animation>()[this.an9].speed = 0.5f;
 	}
 
 	private void Update()
@@ -226,9 +226,9 @@ public class dog_sc : UnityEngine.MonoBehaviour
 					this.Mov();
 					if (this.carpzip)
 					{
-						base.GetComponent<UnityEngine.Rigidbody>().AddForce(Vector3.up * 80f + ((UnityEngine.Component)this).transform.TransformDirection(Vector3.back * 10f));
-						((UnityEngine.Component)this).transform.position += ((UnityEngine.Component)this).transform.TransformDirection(Vector3.back * 0.5f);
-						((UnityEngine.Component)this).transform.position += ((UnityEngine.Component)this).transform.TransformDirection(Vector3.up * 0.5f);
+						base.GetComponent<UnityEngine.Rigidbody>().AddForce(Vector3.up * 80f + base.transform.TransformDirection(Vector3.back * 10f));
+						base.transform.position += base.transform.TransformDirection(Vector3.back * 0.5f);
+						base.transform.position += base.transform.TransformDirection(Vector3.up * 0.5f);
 						this.carpzip = false;
 						this.rot_t = this.rot_c + 0.3f;
 					}
@@ -247,7 +247,7 @@ public class dog_sc : UnityEngine.MonoBehaviour
 		float dist = UnityEngine.Vector3.Distance(nose, Ana.yilannokta.transform.position);
 		if (dist < 4f && !Ana.saldiri_var_b && !this.saldiri_b)
 		{
-			Ana.saldiran_go = ((UnityEngine.Component)this).gameObject;
+			Ana.saldiran_go = base.gameObject;
 			Ana.zebra_var = true;
 		}
 		if (dist < Ana.yakin_mesa)
@@ -348,17 +348,17 @@ public class dog_sc : UnityEngine.MonoBehaviour
 		bool nearSnake = false;
 		UnityEngine.Vector3 ahead;
 		float turn;
-		if (Mathf.Abs(((UnityEngine.Component)this).transform.position.x) > Ana.TH)
+		if (Mathf.Abs(base.transform.position.x) > Ana.TH)
 		{
 			outOfBounds = true;
 		}
-		if (Mathf.Abs(((UnityEngine.Component)this).transform.position.z) > Ana.TH)
+		if (Mathf.Abs(base.transform.position.z) > Ana.TH)
 		{
 			outOfBounds = true;
 		}
 		if (!outOfBounds)
 		{
-			ahead = this.pos + ((UnityEngine.Component)this).transform.TransformDirection(Vector3.forward * LIM_SU);
+			ahead = this.pos + base.transform.TransformDirection(Vector3.forward * LIM_SU);
 			float groundY = Ana.TerHLimitsiz(ahead.x, ahead.z);
 			if (groundY < Ana.su_y)
 			{
@@ -402,7 +402,7 @@ public class dog_sc : UnityEngine.MonoBehaviour
 						snakeMin = edgeA;
 						snakeMax = edgeB;
 					}
-					y = ((UnityEngine.Component)this).transform.rotation.eulerAngles.y;
+					y = base.transform.rotation.eulerAngles.y;
 					edgeA = Ana.Aci180(y + 260f);
 					edgeB = Ana.Aci180(y + 100f);
 					float backMin;
@@ -455,7 +455,7 @@ public class dog_sc : UnityEngine.MonoBehaviour
 					{
 						if (this.mode_yilana == 1)
 						{
-							float ownY = Ana.Aci180(((UnityEngine.Component)this).transform.rotation.eulerAngles.y);
+							float ownY = Ana.Aci180(base.transform.rotation.eulerAngles.y);
 							float snakeY = Ana.Aci180(Ana.aaaaBas.transform.rotation.eulerAngles.y);
 							turn = Ana.Aci180(ownY - snakeY);
 							if (Mathf.Abs(turn) < 90f)
@@ -470,8 +470,8 @@ public class dog_sc : UnityEngine.MonoBehaviour
 						}
 						UnityEngine.Vector3 target = Ana.yilannokta.transform.position;
 						target += Ana.yilannokta.transform.TransformDirection(Vector3.forward * -0f);
-						UnityEngine.Vector3 origin = ((UnityEngine.Component)this).transform.position;
-						origin += ((UnityEngine.Component)this).transform.TransformDirection(Vector3.forward * -0f);
+						UnityEngine.Vector3 origin = base.transform.position;
+						origin += base.transform.TransformDirection(Vector3.forward * -0f);
 						this.RotEmirVerQuad(Quaternion.LookRotation(target - origin), 0.4f);
 						this.bk = true;
 						this.bk_c = 0f;
@@ -479,7 +479,7 @@ public class dog_sc : UnityEngine.MonoBehaviour
 					}
 					else if (nearSnake)
 					{
-						ahead = this.pos + ((UnityEngine.Component)this).transform.TransformDirection(Vector3.forward * 0.2f);
+						ahead = this.pos + base.transform.TransformDirection(Vector3.forward * 0.2f);
 						if (Vector3.Distance(ahead, Ana.aaaaBas.transform.position) < Vector3.Distance(this.pos, Ana.aaaaBas.transform.position))
 						{
 							turn = Ana.aaaaBas.transform.rotation.eulerAngles.y;
@@ -497,8 +497,8 @@ public class dog_sc : UnityEngine.MonoBehaviour
 					}
 					else
 					{
-						UnityEngine.Vector3 rayStart = ((UnityEngine.Component)this).transform.position;
-						UnityEngine.Vector3 rayDir = ((UnityEngine.Component)this).transform.TransformDirection(Vector3.forward * 1f);
+						UnityEngine.Vector3 rayStart = base.transform.position;
+						UnityEngine.Vector3 rayDir = base.transform.TransformDirection(Vector3.forward * 1f);
 						UnityEngine.Ray ray = new UnityEngine.Ray(rayStart, rayDir);
 						Debug.DrawRay(rayStart, rayDir);
 						UnityEngine.RaycastHit hit;
@@ -524,7 +524,7 @@ public class dog_sc : UnityEngine.MonoBehaviour
 				this.rot_t *= 5f;
 				int tries = 0;
 				turn = (float)Random.Range(10, 320);
-				UnityEngine.Transform self = ((UnityEngine.Component)this).transform;
+				UnityEngine.Transform self = base.transform;
 				Quaternion rot_eski = self.rotation;
 				self.Rotate(0f, turn, 0f);
 				while (true)
@@ -551,7 +551,7 @@ public class dog_sc : UnityEngine.MonoBehaviour
 			this.rot_t = 3f;
 			int tries = 0;
 			turn = (float)Random.Range(10, 320);
-			UnityEngine.Transform self = ((UnityEngine.Component)this).transform;
+			UnityEngine.Transform self = base.transform;
 			Quaternion rot_eski = self.rotation;
 			self.Rotate(0f, turn, 0f);
 			while (true)
@@ -602,7 +602,7 @@ public class dog_sc : UnityEngine.MonoBehaviour
 	private void RotEmirVerQuad(UnityEngine.Quaternion q, float t)
 	{
 		this.rot_sureci_b = false;
-		this.rot_nihai_y = Ana.Aci180(q.eulerAngles.y - ((UnityEngine.Component)this).transform.rotation.eulerAngles.y);
+		this.rot_nihai_y = Ana.Aci180(q.eulerAngles.y - base.transform.rotation.eulerAngles.y);
 		this.rot_hedef_t = t;
 		this.rot_emir_b = true;
 	}
@@ -610,7 +610,7 @@ public class dog_sc : UnityEngine.MonoBehaviour
 	private void RotEmirVerEuler(float y, float t)
 	{
 		this.rot_sureci_b = false;
-		this.rot_nihai_y = Ana.Aci180(y - ((UnityEngine.Component)this).transform.rotation.eulerAngles.y);
+		this.rot_nihai_y = Ana.Aci180(y - base.transform.rotation.eulerAngles.y);
 		this.rot_hedef_t = t;
 		this.rot_emir_b = true;
 	}
@@ -632,8 +632,8 @@ public class dog_sc : UnityEngine.MonoBehaviour
 			this.rot_dy = Mathf.Sign(this.rot_dy) * remaining;
 			this.rot_sureci_b = false;
 		}
-		float currentY = ((UnityEngine.Component)this).transform.rotation.eulerAngles.y;
-		((UnityEngine.Component)this).transform.rotation = Quaternion.Euler(0f, currentY + this.rot_dy, 0f);
+		float currentY = base.transform.rotation.eulerAngles.y;
+		base.transform.rotation = Quaternion.Euler(0f, currentY + this.rot_dy, 0f);
 		this.rot_top_y += this.rot_dy;
 	}
 
@@ -691,7 +691,7 @@ public class dog_sc : UnityEngine.MonoBehaviour
 	private void MovCtrl()
 	{
 		this.mov_mode = 0;
-		UnityEngine.Vector3 ahead = this.pos + ((UnityEngine.Component)this).transform.TransformDirection(Vector3.forward * LIM_SU_RED);
+		UnityEngine.Vector3 ahead = this.pos + base.transform.TransformDirection(Vector3.forward * LIM_SU_RED);
 		if (Mathf.Abs(ahead.x) > Ana.THLIM)
 		{
 			this.mov_mode = 2;
@@ -704,7 +704,7 @@ public class dog_sc : UnityEngine.MonoBehaviour
 			this.bk_t = 0.1f;
 			return;
 		}
-		ahead = this.pos + ((UnityEngine.Component)this).transform.TransformDirection(Vector3.forward * LIM_SU_RED);
+		ahead = this.pos + base.transform.TransformDirection(Vector3.forward * LIM_SU_RED);
 		float dist = Ana.TerHLimitsiz(ahead.x, ahead.z);
 		if (dist < Ana.su_y)
 		{
@@ -722,7 +722,7 @@ public class dog_sc : UnityEngine.MonoBehaviour
 		if (this.mode_yilana == 1)
 		{
 			dist = Vector3.Distance(Ana.aaaaBas.transform.position, this.pos);
-			ahead = this.pos + ((UnityEngine.Component)this).transform.TransformDirection(Vector3.forward * 0.1f);
+			ahead = this.pos + base.transform.TransformDirection(Vector3.forward * 0.1f);
 			float distAhead = Vector3.Distance(Ana.aaaaBas.transform.position, ahead);
 			if (distAhead < dist)
 			{
@@ -747,14 +747,14 @@ public class dog_sc : UnityEngine.MonoBehaviour
 		{
 			case 0:
 				{
-					UnityEngine.Vector3 next = ((UnityEngine.Component)this).transform.position + ((UnityEngine.Component)this).transform.TransformDirection(Vector3.forward * this.hiz * Time.deltaTime);
-					((UnityEngine.Component)this).transform.position = next;
+					UnityEngine.Vector3 next = base.transform.position + base.transform.TransformDirection(Vector3.forward * this.hiz * Time.deltaTime);
+					base.transform.position = next;
 					break;
 				}
 			case 1:
 				{
-					UnityEngine.Vector3 next = ((UnityEngine.Component)this).transform.position + ((UnityEngine.Component)this).transform.TransformDirection(Vector3.forward * this.hiz_sinirli * Time.deltaTime);
-					((UnityEngine.Component)this).transform.position = next;
+					UnityEngine.Vector3 next = base.transform.position + base.transform.TransformDirection(Vector3.forward * this.hiz_sinirli * Time.deltaTime);
+					base.transform.position = next;
 					break;
 				}
 			case 2:
@@ -766,18 +766,18 @@ public class dog_sc : UnityEngine.MonoBehaviour
 
 	private void Don()
 	{
-		((UnityEngine.Component)this).gameObject.GetComponent<UnityEngine.Rigidbody>().useGravity = false;
+		base.gameObject.GetComponent<UnityEngine.Rigidbody>().useGravity = false;
 		this.cldr.isTrigger = true;
-		((UnityEngine.Component)this).GetComponent<UnityEngine.Rigidbody>().velocity = new UnityEngine.Vector3(0f, 0f, 0f);
-		((UnityEngine.Component)this).GetComponent<UnityEngine.Rigidbody>().angularVelocity = new UnityEngine.Vector3(0f, 0f, 0f);
-		((UnityEngine.Component)this).GetComponent<UnityEngine.Rigidbody>().Sleep();
+		base.GetComponent<UnityEngine.Rigidbody>().velocity = new UnityEngine.Vector3(0f, 0f, 0f);
+		base.GetComponent<UnityEngine.Rigidbody>().angularVelocity = new UnityEngine.Vector3(0f, 0f, 0f);
+		base.GetComponent<UnityEngine.Rigidbody>().Sleep();
 		this.don_b = true;
 	}
 
 	private void DonCoz()
 	{
 		this.cldr.isTrigger = false;
-		((UnityEngine.Component)this).gameObject.GetComponent<UnityEngine.Rigidbody>().useGravity = true;
+		base.gameObject.GetComponent<UnityEngine.Rigidbody>().useGravity = true;
 		this.don_b = false;
 	}
 
@@ -817,7 +817,7 @@ public class dog_sc : UnityEngine.MonoBehaviour
 
 	private bool MesafeLim()
 	{
-		if (150f > Vector3.Distance(((UnityEngine.Component)this).transform.position, Ana.aaaaBas.transform.position))
+		if (150f > Vector3.Distance(base.transform.position, Ana.aaaaBas.transform.position))
 		{
 			return true;
 		}
@@ -826,7 +826,7 @@ public class dog_sc : UnityEngine.MonoBehaviour
 
 	private float MesafeKac()
 	{
-		return Vector3.Distance(((UnityEngine.Component)this).transform.position, Ana.aaaaBas.transform.position);
+		return Vector3.Distance(base.transform.position, Ana.aaaaBas.transform.position);
 	}
 
 	private void EngBar()
@@ -834,14 +834,14 @@ public class dog_sc : UnityEngine.MonoBehaviour
 		if (!this.rende.isVisible)
 		{
 			if (this.eng_sp != null)
-				NGUITools.SetActive(((UnityEngine.Component)this.eng_sp).gameObject, false);
+				NGUITools.SetActive(this.eng_sp.gameObject, false);
 			return;
 		}
 		if (this.eng_sp != null)
-			NGUITools.SetActive(((UnityEngine.Component)this.eng_sp).gameObject, true);
-		((UnityEngine.Component)this.ces_sp).GetComponent<UISlider>().value = this.courage + Random.Range(0.0001f, 0.001f);
-		((UnityEngine.Component)this.kiz_sp).GetComponent<UISlider>().value = 2.6f - this.anger + Random.Range(0.0001f, 0.001f);
-		UnityEngine.Vector3 head = ((UnityEngine.Component)this).transform.position + ((UnityEngine.Component)this).transform.TransformDirection(Vector3.up * 3.5f);
+			NGUITools.SetActive(this.eng_sp.gameObject, true);
+		this.ces_sp.GetComponent<UISlider>().value = this.courage + Random.Range(0.0001f, 0.001f);
+		this.kiz_sp.GetComponent<UISlider>().value = 2.6f - this.anger + Random.Range(0.0001f, 0.001f);
+		UnityEngine.Vector3 head = base.transform.position + base.transform.TransformDirection(Vector3.up * 3.5f);
 		UnityEngine.Vector3 viewport = Ana.play_cam.WorldToViewportPoint(head);
 		float height = (float)Screen.height;
 		float width = (float)Screen.width;
@@ -862,7 +862,7 @@ public class dog_sc : UnityEngine.MonoBehaviour
 		viewport.x -= width / 2f;
 		viewport.y *= height;
 		viewport.y -= height / 2f;
-		((UnityEngine.Component)this.eng_sp).transform.localPosition = viewport;
+		this.eng_sp.transform.localPosition = viewport;
 	}
 
 	private void Anim()
@@ -876,22 +876,22 @@ public class dog_sc : UnityEngine.MonoBehaviour
 			}
 			else
 			{
-				if (!((UnityEngine.Animation)this.GetComponent<UnityEngine.Animation>()).IsPlaying(this.an9))
+				if (!this.GetComponent<UnityEngine.Animation>().IsPlaying(this.an9))
 				{
-					((UnityEngine.Animation)this.GetComponent<UnityEngine.Animation>()).CrossFade(this.an9, 0.03f);
+					this.GetComponent<UnityEngine.Animation>().CrossFade(this.an9, 0.03f);
 				}
 				return;
 			}
 		}
 		if (this.mode == 0)
 		{
-			if (!((UnityEngine.Animation)this.GetComponent<UnityEngine.Animation>()).IsPlaying(this.an4))
+			if (!this.GetComponent<UnityEngine.Animation>().IsPlaying(this.an4))
 			{
-				((UnityEngine.Animation)this.GetComponent<UnityEngine.Animation>()).CrossFade(this.an4, 0.03f);
+				this.GetComponent<UnityEngine.Animation>().CrossFade(this.an4, 0.03f);
 			}
 			else
 			{
-				if (((UnityEngine.Animation)this.GetComponent<UnityEngine.Animation>())[this.an4].normalizedTime > 0.85f)
+				if (this.GetComponent<UnityEngine.Animation>()[this.an4].normalizedTime > 0.85f)
 				{
 					Ana.PuanAdd(100u);
 					this.Exp();
@@ -902,23 +902,23 @@ public class dog_sc : UnityEngine.MonoBehaviour
 		{
 			if (this.mov_mode == 0)
 			{
-				if (!((UnityEngine.Animation)this.GetComponent<UnityEngine.Animation>()).IsPlaying(this.an3))
+				if (!this.GetComponent<UnityEngine.Animation>().IsPlaying(this.an3))
 				{
-					((UnityEngine.Animation)this.GetComponent<UnityEngine.Animation>()).CrossFade(this.an3, 0.05f);
+					this.GetComponent<UnityEngine.Animation>().CrossFade(this.an3, 0.05f);
 				}
 			}
 			else if (this.mov_mode == 1)
 			{
-				if (!((UnityEngine.Animation)this.GetComponent<UnityEngine.Animation>()).IsPlaying(this.an2))
+				if (!this.GetComponent<UnityEngine.Animation>().IsPlaying(this.an2))
 				{
-					((UnityEngine.Animation)this.GetComponent<UnityEngine.Animation>()).CrossFade(this.an2, 0.05f);
+					this.GetComponent<UnityEngine.Animation>().CrossFade(this.an2, 0.05f);
 				}
 			}
 			else if (this.mov_mode == 2)
 			{
-				if (!((UnityEngine.Animation)this.GetComponent<UnityEngine.Animation>()).IsPlaying(this.an1))
+				if (!this.GetComponent<UnityEngine.Animation>().IsPlaying(this.an1))
 				{
-					((UnityEngine.Animation)this.GetComponent<UnityEngine.Animation>()).CrossFade(this.an1, 0.1f);
+					this.GetComponent<UnityEngine.Animation>().CrossFade(this.an1, 0.1f);
 				}
 			}
 			else if (this.mov_mode == 3)
@@ -927,67 +927,67 @@ public class dog_sc : UnityEngine.MonoBehaviour
 				{
 				case 0:
 					{
-						if (!((UnityEngine.Animation)this.GetComponent<UnityEngine.Animation>()).IsPlaying(this.an6))
+						if (!this.GetComponent<UnityEngine.Animation>().IsPlaying(this.an6))
 						{
 							if (!Ana.saldiri_var_b)
 							{
-								Ana.saldiran_go = ((UnityEngine.Component)this).gameObject;
+								Ana.saldiran_go = base.gameObject;
 								Ana.saldiri_var_b = true;
 								Ana.darbe_direk_b = true;
 								Ana.darbe_c = 0f;
 								Ana.darbe_t = this.anger;
-								Ana.darbe_kuvvet = Vector3.up * 0f + ((UnityEngine.Component)this).transform.TransformDirection(Vector3.forward * 300f);
-								((UnityEngine.Animation)this.GetComponent<UnityEngine.Animation>()).CrossFade(this.an6, 0.1f);
+								Ana.darbe_kuvvet = Vector3.up * 0f + base.transform.TransformDirection(Vector3.forward * 300f);
+								this.GetComponent<UnityEngine.Animation>().CrossFade(this.an6, 0.1f);
 							}
 						}
-						else if (((UnityEngine.Animation)this.GetComponent<UnityEngine.Animation>())[this.an6].normalizedTime > 0.85f)
+						else if (this.GetComponent<UnityEngine.Animation>()[this.an6].normalizedTime > 0.85f)
 						{
 							this.saldiri_anim = Random.RandomRange(0, 3);
-							Debug.Log((object)this.saldiri_anim.ToString());
+							Debug.Log(this.saldiri_anim.ToString());
 						}
 						break;
 					}
 				case 1:
 					{
-						if (!((UnityEngine.Animation)this.GetComponent<UnityEngine.Animation>()).IsPlaying(this.an7))
+						if (!this.GetComponent<UnityEngine.Animation>().IsPlaying(this.an7))
 						{
 							if (!Ana.saldiri_var_b)
 							{
-								Ana.saldiran_go = ((UnityEngine.Component)this).gameObject;
+								Ana.saldiran_go = base.gameObject;
 								Ana.saldiri_var_b = true;
 								Ana.darbe_direk_b = true;
 								Ana.darbe_c = 0f;
 								Ana.darbe_t = this.anger;
-								Ana.darbe_kuvvet = Vector3.up * 0f + ((UnityEngine.Component)this).transform.TransformDirection(Vector3.left * 300f);
-								((UnityEngine.Animation)this.GetComponent<UnityEngine.Animation>()).CrossFade(this.an7, 0.1f);
+								Ana.darbe_kuvvet = Vector3.up * 0f + base.transform.TransformDirection(Vector3.left * 300f);
+								this.GetComponent<UnityEngine.Animation>().CrossFade(this.an7, 0.1f);
 							}
 						}
-						else if (((UnityEngine.Animation)this.GetComponent<UnityEngine.Animation>())[this.an7].normalizedTime > 0.85f)
+						else if (this.GetComponent<UnityEngine.Animation>()[this.an7].normalizedTime > 0.85f)
 						{
 							this.saldiri_anim = Random.RandomRange(0, 3);
-							Debug.Log((object)this.saldiri_anim.ToString());
+							Debug.Log(this.saldiri_anim.ToString());
 						}
 						break;
 					}
 				case 2:
 					{
-						if (!((UnityEngine.Animation)this.GetComponent<UnityEngine.Animation>()).IsPlaying(this.an8))
+						if (!this.GetComponent<UnityEngine.Animation>().IsPlaying(this.an8))
 						{
 							if (!Ana.saldiri_var_b)
 							{
-								Ana.saldiran_go = ((UnityEngine.Component)this).gameObject;
+								Ana.saldiran_go = base.gameObject;
 								Ana.saldiri_var_b = true;
 								Ana.darbe_direk_b = true;
 								Ana.darbe_c = 0f;
 								Ana.darbe_t = this.anger;
-								Ana.darbe_kuvvet = Vector3.up * 0f + ((UnityEngine.Component)this).transform.TransformDirection(Vector3.right * 300f);
-								((UnityEngine.Animation)this.GetComponent<UnityEngine.Animation>()).CrossFade(this.an8, 0.1f);
+								Ana.darbe_kuvvet = Vector3.up * 0f + base.transform.TransformDirection(Vector3.right * 300f);
+								this.GetComponent<UnityEngine.Animation>().CrossFade(this.an8, 0.1f);
 							}
 						}
-						else if (((UnityEngine.Animation)this.GetComponent<UnityEngine.Animation>())[this.an8].normalizedTime > 0.85f)
+						else if (this.GetComponent<UnityEngine.Animation>()[this.an8].normalizedTime > 0.85f)
 						{
 							this.saldiri_anim = Random.RandomRange(0, 3);
-							Debug.Log((object)this.saldiri_anim.ToString());
+							Debug.Log(this.saldiri_anim.ToString());
 						}
 						break;
 					}
@@ -998,16 +998,16 @@ public class dog_sc : UnityEngine.MonoBehaviour
 		{
 			if (Ana.Sans(0.3f))
 			{
-				if (!((UnityEngine.Animation)this.GetComponent<UnityEngine.Animation>()).IsPlaying(this.an0) && !((UnityEngine.Animation)this.GetComponent<UnityEngine.Animation>()).IsPlaying(this.an1))
+				if (!this.GetComponent<UnityEngine.Animation>().IsPlaying(this.an0) && !this.GetComponent<UnityEngine.Animation>().IsPlaying(this.an1))
 				{
-					((UnityEngine.Animation)this.GetComponent<UnityEngine.Animation>()).CrossFade(this.an1, 0.2f);
+					this.GetComponent<UnityEngine.Animation>().CrossFade(this.an1, 0.2f);
 				}
 			}
 			else
 			{
-				if (!((UnityEngine.Animation)this.GetComponent<UnityEngine.Animation>()).IsPlaying(this.an1) && !((UnityEngine.Animation)this.GetComponent<UnityEngine.Animation>()).IsPlaying(this.an0))
+				if (!this.GetComponent<UnityEngine.Animation>().IsPlaying(this.an1) && !this.GetComponent<UnityEngine.Animation>().IsPlaying(this.an0))
 				{
-					((UnityEngine.Animation)this.GetComponent<UnityEngine.Animation>()).CrossFade(this.an0, 0.2f);
+					this.GetComponent<UnityEngine.Animation>().CrossFade(this.an0, 0.2f);
 				}
 			}
 		}
@@ -1015,8 +1015,8 @@ public class dog_sc : UnityEngine.MonoBehaviour
 
 	private void Duzeltme()
 	{
-		float pitch = ((UnityEngine.Component)this).transform.rotation.eulerAngles.x;
-		float roll = ((UnityEngine.Component)this).transform.rotation.eulerAngles.z;
+		float pitch = base.transform.rotation.eulerAngles.x;
+		float roll = base.transform.rotation.eulerAngles.z;
 		if (pitch > 180f)
 		{
 			pitch -= 360f;
@@ -1030,52 +1030,52 @@ public class dog_sc : UnityEngine.MonoBehaviour
 		float step = 0.5f;
 		if (roll > softLimit)
 		{
-			((UnityEngine.Component)this).transform.Rotate(0f, 0f, 0f - softLimit);
+			base.transform.Rotate(0f, 0f, 0f - softLimit);
 		}
 		if (roll < 0f - softLimit)
 		{
-			((UnityEngine.Component)this).transform.Rotate(0f, 0f, 0f - (0f - softLimit));
+			base.transform.Rotate(0f, 0f, 0f - (0f - softLimit));
 		}
 		if (pitch > softLimit)
 		{
-			((UnityEngine.Component)this).transform.Rotate(0f - step, 0f, 0f);
+			base.transform.Rotate(0f - step, 0f, 0f);
 		}
 		if (pitch < 0f - softLimit)
 		{
-			((UnityEngine.Component)this).transform.Rotate(0f - (0f - step) / 1f, 0f, 0f);
+			base.transform.Rotate(0f - (0f - step) / 1f, 0f, 0f);
 		}
 		if (roll > hardLimit)
 		{
-			((UnityEngine.Component)this).transform.Rotate(0f, 0f, 0f - hardLimit);
+			base.transform.Rotate(0f, 0f, 0f - hardLimit);
 		}
 		if (roll < 0f - hardLimit)
 		{
-			((UnityEngine.Component)this).transform.Rotate(0f, 0f, 0f - (0f - hardLimit));
+			base.transform.Rotate(0f, 0f, 0f - (0f - hardLimit));
 		}
 		if (pitch > hardLimit)
 		{
-			((UnityEngine.Component)this).transform.Rotate(0f - hardLimit, 0f, 0f);
+			base.transform.Rotate(0f - hardLimit, 0f, 0f);
 		}
 		if (pitch < 0f - hardLimit)
 		{
-			((UnityEngine.Component)this).transform.Rotate(0f - (0f - hardLimit) / 1f, 0f, 0f);
+			base.transform.Rotate(0f - (0f - hardLimit) / 1f, 0f, 0f);
 		}
 		if (this.mode == 0)
 		{
-			((UnityEngine.Component)this).GetComponent<UnityEngine.Rigidbody>().velocity = new UnityEngine.Vector3(0f, ((UnityEngine.Component)this).GetComponent<UnityEngine.Rigidbody>().velocity.y * 0.98f, 0f);
+			base.GetComponent<UnityEngine.Rigidbody>().velocity = new UnityEngine.Vector3(0f, base.GetComponent<UnityEngine.Rigidbody>().velocity.y * 0.98f, 0f);
 		}
-		((UnityEngine.Component)this).GetComponent<UnityEngine.Rigidbody>().angularVelocity = ((UnityEngine.Component)this).GetComponent<UnityEngine.Rigidbody>().angularVelocity * 0.9f;
-		if (((UnityEngine.Component)this).GetComponent<UnityEngine.Rigidbody>().velocity.y > 0f)
+		base.GetComponent<UnityEngine.Rigidbody>().angularVelocity = base.GetComponent<UnityEngine.Rigidbody>().angularVelocity * 0.9f;
+		if (base.GetComponent<UnityEngine.Rigidbody>().velocity.y > 0f)
 		{
-			((UnityEngine.Component)this).GetComponent<UnityEngine.Rigidbody>().velocity = new UnityEngine.Vector3(((UnityEngine.Component)this).GetComponent<UnityEngine.Rigidbody>().velocity.x * 0.98f, ((UnityEngine.Component)this).GetComponent<UnityEngine.Rigidbody>().velocity.y * 0.3f, ((UnityEngine.Component)this).GetComponent<UnityEngine.Rigidbody>().velocity.z * 0.98f);
+			base.GetComponent<UnityEngine.Rigidbody>().velocity = new UnityEngine.Vector3(base.GetComponent<UnityEngine.Rigidbody>().velocity.x * 0.98f, base.GetComponent<UnityEngine.Rigidbody>().velocity.y * 0.3f, base.GetComponent<UnityEngine.Rigidbody>().velocity.z * 0.98f);
 		}
 		else
 		{
-			((UnityEngine.Component)this).GetComponent<UnityEngine.Rigidbody>().velocity = new UnityEngine.Vector3(((UnityEngine.Component)this).GetComponent<UnityEngine.Rigidbody>().velocity.x * 0.98f, ((UnityEngine.Component)this).GetComponent<UnityEngine.Rigidbody>().velocity.y * 0.998f, ((UnityEngine.Component)this).GetComponent<UnityEngine.Rigidbody>().velocity.z * 0.98f);
+			base.GetComponent<UnityEngine.Rigidbody>().velocity = new UnityEngine.Vector3(base.GetComponent<UnityEngine.Rigidbody>().velocity.x * 0.98f, base.GetComponent<UnityEngine.Rigidbody>().velocity.y * 0.998f, base.GetComponent<UnityEngine.Rigidbody>().velocity.z * 0.98f);
 		}
-		if (((UnityEngine.Component)this).transform.position.y - Ana.TerH(((UnityEngine.Component)this).transform.position.x, ((UnityEngine.Component)this).transform.position.z) > 0.3f)
+		if (base.transform.position.y - Ana.TerH(base.transform.position.x, base.transform.position.z) > 0.3f)
 		{
-			((UnityEngine.Component)this).GetComponent<UnityEngine.Rigidbody>().velocity = new UnityEngine.Vector3(((UnityEngine.Component)this).GetComponent<UnityEngine.Rigidbody>().velocity.x * 1f, ((UnityEngine.Component)this).GetComponent<UnityEngine.Rigidbody>().velocity.y * 1.5f, ((UnityEngine.Component)this).GetComponent<UnityEngine.Rigidbody>().velocity.z * 1f);
+			base.GetComponent<UnityEngine.Rigidbody>().velocity = new UnityEngine.Vector3(base.GetComponent<UnityEngine.Rigidbody>().velocity.x * 1f, base.GetComponent<UnityEngine.Rigidbody>().velocity.y * 1.5f, base.GetComponent<UnityEngine.Rigidbody>().velocity.z * 1f);
 		}
 	}
 
@@ -1145,7 +1145,7 @@ public class dog_sc : UnityEngine.MonoBehaviour
 				{
 					Ana.PuanAdd(10u);
 					this.HitFromAAAA(0.1f);
-					Debug.Log((object)"carptinvurus!!!!!!!!!!");
+					Debug.Log("carptinvurus!!!!!!!!!!");
 					if (!Ana.bloodEff_ps.isPlaying)
 					{
 						Ana.bloodEff_ps.Play();
@@ -1157,7 +1157,7 @@ public class dog_sc : UnityEngine.MonoBehaviour
 					{
 						Ana.PuanAdd(20u);
 						this.HitFromAAAA(0.2f);
-						Debug.Log((object)"carptinilk!!!!!!!!!!");
+						Debug.Log("carptinilk!!!!!!!!!!");
 						if (!Ana.bloodEff_ps.isPlaying)
 						{
 							Ana.bloodEff_ps.Play();
@@ -1189,7 +1189,7 @@ public class dog_sc : UnityEngine.MonoBehaviour
 				Ana.LevelOk();
 			}
 		}
-		((UnityEngine.Component)this.eng_sp).GetComponent<UISlider>().value = 1f - this.eng;
+		this.eng_sp.GetComponent<UISlider>().value = 1f - this.eng;
 		if (this.mode != 0)
 		{
 			this.hit_b = true;
@@ -1200,16 +1200,16 @@ public class dog_sc : UnityEngine.MonoBehaviour
 	private void Exp()
 	{
 		this.expimp = false;
-		((UnityEngine.Animation)this.GetComponent<UnityEngine.Animation>()).Stop();
-		((UnityEngine.Component)this).gameObject.transform.position = new UnityEngine.Vector3(0f, 1234567f, 0f);
-		((UnityEngine.Component)this).gameObject.GetComponent<UnityEngine.Rigidbody>().useGravity = false;
+		this.GetComponent<UnityEngine.Animation>().Stop();
+		base.gameObject.transform.position = new UnityEngine.Vector3(0f, 1234567f, 0f);
+		base.gameObject.GetComponent<UnityEngine.Rigidbody>().useGravity = false;
 		this.cldr.isTrigger = true;
 		this.cldr.enabled = false;
-		((UnityEngine.Component)this).GetComponent<UnityEngine.Rigidbody>().velocity = new UnityEngine.Vector3(0f, 0f, 0f);
-		((UnityEngine.Component)this).GetComponent<UnityEngine.Rigidbody>().angularVelocity = new UnityEngine.Vector3(0f, 0f, 0f);
-		((UnityEngine.Component)this).GetComponent<UnityEngine.Rigidbody>().Sleep();
+		base.GetComponent<UnityEngine.Rigidbody>().velocity = new UnityEngine.Vector3(0f, 0f, 0f);
+		base.GetComponent<UnityEngine.Rigidbody>().angularVelocity = new UnityEngine.Vector3(0f, 0f, 0f);
+		base.GetComponent<UnityEngine.Rigidbody>().Sleep();
 		if (this.eng_sp != null)
-			NGUITools.SetActive(((UnityEngine.Component)this.eng_sp).gameObject, false);
+			NGUITools.SetActive(this.eng_sp.gameObject, false);
 	}
 
 	private void Imp(uint renk_zorluk)
@@ -1360,11 +1360,11 @@ public class dog_sc : UnityEngine.MonoBehaviour
 				}
 		}
 		this.eng = 1f;
-		((UnityEngine.Component)this.eng_sp).GetComponent<UISlider>().value = 0f;
+		this.eng_sp.GetComponent<UISlider>().value = 0f;
 		this.rende.material.mainTexture = this.tx[Ana.levs[(int)level].avlar[(int)index].renk];
 		this.cldr.enabled = true;
 		this.cldr.isTrigger = false;
-		((UnityEngine.Component)this).gameObject.GetComponent<UnityEngine.Rigidbody>().useGravity = true;
+		base.gameObject.GetComponent<UnityEngine.Rigidbody>().useGravity = true;
 		this.expimp = true;
 		this.carpma = false;
 		this.don_b = false;
@@ -1420,13 +1420,13 @@ public class dog_sc : UnityEngine.MonoBehaviour
 		this.roty_genis_max = this.roty_genis_min * 4f;
 		param = Ana.levs[(int)level].avlar[(int)index].rot_o;
 		this.rot_denge_o = 0.1f + 0.8f * (1f - param);
-		((UnityEngine.Component)this).transform.rotation = Quaternion.Euler(Vector3.zero);
-		((UnityEngine.Component)this).GetComponent<UnityEngine.Rigidbody>().velocity = new UnityEngine.Vector3(((UnityEngine.Component)this).GetComponent<UnityEngine.Rigidbody>().velocity.x, -20f, ((UnityEngine.Component)this).GetComponent<UnityEngine.Rigidbody>().velocity.z);
+		base.transform.rotation = Quaternion.Euler(Vector3.zero);
+		base.GetComponent<UnityEngine.Rigidbody>().velocity = new UnityEngine.Vector3(base.GetComponent<UnityEngine.Rigidbody>().velocity.x, -20f, base.GetComponent<UnityEngine.Rigidbody>().velocity.z);
 		this.anger = 0.7f + (1f - Ana.levs[(int)level].avlar[(int)index].ekA) * 2f;
 		this.courage = Ana.levs[(int)level].avlar[(int)index].ekB;
-		((UnityEngine.Component)this.ces_sp).GetComponent<UISlider>().value = this.courage;
-		((UnityEngine.Component)this.kiz_sp).GetComponent<UISlider>().value = 2.6f - this.anger;
-		this.rb.mass = 10f * ((UnityEngine.Component)this).transform.lossyScale.x;
+		this.ces_sp.GetComponent<UISlider>().value = this.courage;
+		this.kiz_sp.GetComponent<UISlider>().value = 2.6f - this.anger;
+		this.rb.mass = 10f * base.transform.lossyScale.x;
 	}
 
 	public dog_sc()
