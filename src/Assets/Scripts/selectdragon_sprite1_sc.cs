@@ -2,12 +2,12 @@ using UnityEngine;
 
 public class selectdragon_sprite1_sc : MonoBehaviour {
 
-	UISprite q1;
+	UISprite sprite;
 
 	// Use this for initialization
 	void Start () {
 	
-		q1 = GetComponent<UISprite>();
+		sprite = GetComponent<UISprite>();
 	
 	}
 	
@@ -15,9 +15,9 @@ public class selectdragon_sprite1_sc : MonoBehaviour {
 	void Update () {
 	
 		if ( Ana.select_i == 0 ) {
-			q1.color = new Color ( 1f,1f,1f,1f );
+			sprite.color = new Color ( 1f,1f,1f,1f );
 		} else {
-			q1.color = new Color ( 0.5f,0.5f,0.5f,1f );
+			sprite.color = new Color ( 0.5f,0.5f,0.5f,1f );
 		}
 		
 	}

@@ -2,14 +2,13 @@ using UnityEngine;
 
 public class selectdragon_sprite2_sc : MonoBehaviour {
 
-	UISprite q1;
-	GameObject q2;
-	int temp_i;
+	UISprite sprite;
+	GameObject lock_sprite;
 	
 	// Use this for initialization
 	void Start () {
 	
-		q1 = GetComponent<UISprite>();
+		sprite = GetComponent<UISprite>();
 	
 	}
 	
@@ -17,17 +16,17 @@ public class selectdragon_sprite2_sc : MonoBehaviour {
 	void Update () {
 	
 		if ( Ana.select_i == 1 ) {
-			q1.color = new Color ( 1f,1f,1f,1f );
+			sprite.color = new Color ( 1f,1f,1f,1f );
 		} else {
-			q1.color = new Color ( 0.5f,0.5f,0.5f,1f );
+			sprite.color = new Color ( 0.5f,0.5f,0.5f,1f );
 		}
 		
-		q2 = GameObject.Find("Sprite_lock2");
+		lock_sprite = GameObject.Find("Sprite_lock2");
 		
 		if ( (Ana.select_m&2) > 0 ) {
-			NGUITools.SetActive(q2 , false );
+			NGUITools.SetActive(lock_sprite , false );
 		} else {
-			NGUITools.SetActive(q2 , true  );
+			NGUITools.SetActive(lock_sprite , true  );
 		}
 		
 	}
