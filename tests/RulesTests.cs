@@ -4,7 +4,7 @@ using Xunit;
 
 public class RulesTests
 {
-	// Each level's animals fit the ten slots of a kind, hold the mission's kind often enough (sparrows, kind 0,
+	// Each level's animals fit the ten slots of a kind and the twenty energy bars, hold the mission's kind often enough (sparrows, kind 0,
 	// fall only to venom, so those levels carry enough shots), and its stars ask for more points one after another.
 	[Fact]
 	public void EveryLevelCanBeWon()
@@ -14,6 +14,7 @@ public class RulesTests
 		foreach (Lev lev in Ana.levs)
 		{
 			Assert.Equal(lev.av_sayisi, (uint)lev.avlar.Length);
+			Assert.True(lev.av_sayisi <= 20);
 			Assert.All(lev.avlar.GroupBy(a => a.tur), kind => Assert.True(kind.Count() <= 10 && kind.Key < 16));
 			Assert.True(lev.avlar.Count(a => a.tur == lev.gorev_m) >= lev.gorev_h);
 			if (lev.gorev_m == 0) Assert.True(lev.zehir >= lev.gorev_h);
